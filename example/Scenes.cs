@@ -91,7 +91,7 @@ public static partial class Scenes
 
     static void Backdrop()
     {
-        Add<LoadBg>(Picture("background"));
+        Add<LoadBg>(Picture("backdrop"));
     }
 
     static void Intro()
