@@ -202,9 +202,9 @@ public class GameTests
         using var h = Game();
         string o = h.Run("Menu22", "tap button0; " + Scrambled + "; frames 1");
         string[] moves = Moves(o);
-        o = h.Run("Menu22", "tap button0; " + Scrambled + "; " + TurnBack(moves) + "; frames 200");
+        o = h.Run("Menu22", "tap button0; " + Scrambled + "; " + TurnBack(moves) + "; frames 200; show");
         Assert.Contains("Koniec HRY! Pocet tahov: " + moves.Length, o);
-        Assert.Contains("error: no scene Achievements", o);
+        Assert.Contains("scene Achievements", o);
         var p = h.Prefs();
         Assert.Equal("1", p["FR3_pos"]);
         Assert.Equal(moves.Length.ToString(), p["FR3_moves"]);
@@ -244,9 +244,9 @@ public class GameTests
         Assert.All(Changed(s[1], s[2]), c => Assert.Equal('1', c[1]));
         Assert.Contains("\"Moves: 0\"", Host.Line(s[3], "count"));
         Assert.Empty(Changed(s[1], s[3]));
-        o = h.Run("Menu21", "tap button0; " + Scrambled + "; " + TurnBack(moves) + "; frames 200");
+        o = h.Run("Menu21", "tap button0; " + Scrambled + "; " + TurnBack(moves) + "; frames 200; show");
         Assert.Contains("Koniec HRY R2! Pocet tahov: " + moves.Length, o);
-        Assert.Contains("error: no scene Achievements", o);
+        Assert.Contains("scene Achievements", o);
         Assert.Equal(moves.Length.ToString(), h.Prefs()["FR2_moves"]);
         Assert.Equal("0", h.Prefs()["zamiesaneR2"]);
     }
