@@ -1,0 +1,123 @@
+/// <summary>The interactive tutorial (scene Teacher): stage picker, pages, exercises, pause.</summary>
+public class TeacherTests
+{
+    /// <summary>The GamePad's stick for a move as the pictures name it (the cube is seen with its layer L in front).</summary>
+    static readonly Dictionary<char, string> Stick = new Dictionary<char, string> {
+        ['R'] = "0.7 -0.7", ['L'] = "-0.7 0.7", ['B'] = "0.7 0.7", ['F'] = "-0.7 -0.7", ['U'] = "0 1", ['D'] = "0 -1" };
+
+    static string Pads(string moves, int reps = 1)
+    {
+        string s = "";
+        for (int r = 0; r < reps; r++)
+            foreach (string m in moves.Split(' ')) s += "pad " + (m.Length == 2 ? "B " : "A ") + Stick[m[0]] + "; frames 20; ";
+        return s;
+    }
+
+    static string Rrr(int n) { return string.Concat(Enumerable.Repeat("tap rrr; ", n)); }
+
+    static string[] Cube(string[] show) { return show.Where(l => l.Length > 4 && char.IsDigit(l[0]) && l[3] == ':').ToArray(); }
+
+    [Fact]
+    public void PickStage1ThenStepPagesWithRrrAndLll()
+    {
+        using var h = new Host();
+        string out_ = h.Run("Teacher", "frames 2; show; tap stage1; show; flicker; tap rrr; show; flicker; tap rrr; tap rrr; show; flicker; tap lll; show");
+        var s = Host.Shows(out_);
+        Assert.NotNull(Host.Line(s[0], "stage1"));
+        Assert.Null(Host.Line(s[0], "lll"));
+        Assert.Contains("EDGE PIECES", Host.Line(s[1], "text1nadpis"));
+        Assert.Null(Host.Line(s[1], "stage1"));
+        Assert.Contains("CORNER PIECES", Host.Line(s[2], "text1nadpis"));
+        Assert.Contains("R = Right Face", Host.Line(s[3], "text2nadpis"));
+        Assert.Equal("ob0: texture Teacher/Interactive/R", Host.Line(s[3], "ob0"));
+        Assert.Equal("ob1: texture Teacher/Interactive/Ri", Host.Line(s[3], "ob1"));
+        Assert.Contains("CENTER PIECES", Host.Line(s[4], "text1nadpis"));
+        string[] flicker = out_.Split('\n').Where(l => l.StartsWith("flicker:")).ToArray();
+        Assert.Equal("flicker: 021 1.00 120 1.00", flicker[0]);
+        Assert.Equal("flicker: 020 1.00", flicker[1]);
+        Assert.Equal(9, flicker[2].Split(' ').Length / 2);
+    }
+
+    [Fact]
+    public void StylusDragOfTheAskedMoveAsksTheNextAndAWrongOneIsTurnedBack()
+    {
+        using var h = new Host();
+        var s = Host.Shows(h.Run("Teacher", "frames 2; tap stage1; " + Rrr(9) + "show; drag 020U 50 35; frames 30; show; drag 021L -50 35; frames 10; show; frames 30; show"));
+        Assert.Equal("ob2: texture Teacher/Interactive/R", Host.Line(s[0], "ob2"));
+        Assert.Equal("ob2: texture Teacher/Interactive/Ri", Host.Line(s[1], "ob2"));
+        Assert.NotNull(Host.Line(s[2], "wrongmove(Clone)"));
+        Assert.NotEqual(Cube(s[1]), Cube(s[2]));
+        Assert.Equal(Cube(s[1]), Cube(s[3]));
+        Assert.Equal("ob2: texture Teacher/Interactive/Ri", Host.Line(s[3], "ob2"));
+    }
+
+    [Fact]
+    public void GamePadMovesOfStage1EndInWelldoneThenStage2()
+    {
+        using var h = new Host();
+        var s = Host.Shows(h.Run("Teacher", "frames 2; tap stage1; " + Rrr(9) + Pads("R Ri L Li B Bi D Di F Fi U Ui") + "show; frames 60; show"));
+        Assert.NotNull(Host.Line(s[0], "welldone(Clone)"));
+        Assert.Null(Host.Line(s[0], "wrongmove(Clone)"));
+        Assert.Contains("STAGE2: SOLVE THE WHITE CROSS", Host.Line(s[1], "title"));
+    }
+
+    [Theory]
+    [InlineData(2, 1, "F F", 1, "021: colors 128,128,128 255,255,255 196,30,58")]
+    [InlineData(3, 1, "Ri Di R D", 5, "020: colors 255,255,255 255,255,255 128,128,128 0,81,186")]
+    [InlineData(4, 1, "U R Ui Ri Ui Fi U F", 1, "010: colors 255,255,255 255,255,255 0,81,186 196,30,58")]
+    [InlineData(5, 2, "F R U Ri Ui Fi", 1, "121: colors 255,213,0")]
+    [InlineData(6, 1, "Ri F Ri B B R Fi Ri B B R R Ui", 1, "022: colors 255,213,0 255,255,255 196,30,58 255,255,255 255,255,255 0,81,186")]
+    public void StageStartsAtItsStartingPositionAndItsFirstExerciseSolves(int stage, int page, string moves, int reps, string solved)
+    {
+        using var h = new Host();
+        var s = Host.Shows(h.Run("Teacher", "frames 2; tap stage" + stage + "; show; " + Rrr(page) + "show; frames 370; show; " + Pads(moves, reps) + "show"));
+        Assert.Contains("STAGE" + stage, Host.Line(s[0], stage == 5 ? "title1" : "title"));
+        Assert.Equal("text5: text \"Starting position\"", Host.Line(s[1], "text5"));
+        string slot = stage < 4 ? "ob0" : stage < 6 ? "obm0" : "obmp0";
+        Assert.Null(Host.Line(s[1], slot));
+        Assert.Equal(slot + ": texture Teacher/Interactive/" + moves.Split(' ')[0], Host.Line(s[2], slot));
+        Assert.NotNull(Host.Line(s[3], "welldone(Clone)"));
+        Assert.Null(Host.Line(s[3], "wrongmove(Clone)"));
+        Assert.StartsWith(solved, Host.Line(s[3], solved.Substring(0, 3)));
+    }
+
+    const string ToStage1 = "frames 600; tap more; tap tutorial; frames 2; tap stage1; ";
+
+    [Fact]
+    public void PausingStage1ResetsItsTimer()
+    {
+        using var h = new Host();
+        string out_ = h.Run("Intro", ToStage1 + "frames 60; tap pause; frames 300; show");
+        Assert.Contains("Sound/stage01_a", out_);
+        Assert.DoesNotContain("Sound/stage01_b", out_);
+        Assert.NotNull(Host.Line(Host.Shows(out_)[0], "menu1"));
+    }
+
+    [Fact]
+    public void Stage1FirstPageSpeaksOnWhenItsTimerRunsOut()
+    {
+        using var h = new Host();
+        Assert.Contains("Sound/stage01_b", h.Run("Intro", ToStage1 + "frames 300"));
+    }
+
+    [Fact]
+    public void ArrowsWaitForTheExerciseToStart()
+    {
+        using var h = new Host();
+        string[] flicker = h.Run("Teacher", "frames 2; tap stage2; tap rrr; tap rrr; flicker; frames 370; tap rrr; flicker").Split('\n').Where(l => l.StartsWith("flicker:")).ToArray();
+        Assert.StartsWith("flicker: 001 ", flicker[0]);
+        Assert.StartsWith("flicker: 120 ", flicker[1]);
+    }
+
+    [Fact]
+    public void BackGoesToThePickerStoppingTheExerciseThenToTheMenu()
+    {
+        using var h = new Host();
+        var s = Host.Shows(h.Run("Teacher", "frames 2; tap stage2; tap rrr; tap back; frames 400; " + Pads("F") + "show; tap back; frames 2; show"));
+        Assert.NotNull(Host.Line(s[0], "stage1"));
+        Assert.Null(Host.Line(s[0], "ob0"));
+        Assert.Null(Host.Line(s[0], "text5"));
+        Assert.Null(Host.Line(s[0], "wrongmove(Clone)"));
+        Assert.Equal("scene Menu1", s[1][0]);
+    }
+}
