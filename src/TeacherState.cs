@@ -44,9 +44,11 @@ public partial class Teacher : MonoBehaviour {
 		}
 		if(TouchWiiU.UpAsButton(back.GetInstanceID())){
 			if(stage==0)	Application.LoadLevel("Menu1");
-			else{	stage=0;SetFrame(false);	}
+			else{	stage=0;timer=0;touchOn=false;SetFrame(false);	}
 		}
-		if(timer<=0||(timer-=Time.deltaTime)>0) return;
+		if(timer<=0) return;
+		timer-=Time.deltaTime;
+		if(timer>0) return;
 		timer=0;
 		// The timed steps by tframe, moves as the picture names them: "." starts a sequence on
 		// its starting-position page, ">" goes on to the next stage. Stage 1 only speaks.
@@ -62,6 +64,7 @@ public partial class Teacher : MonoBehaviour {
 			// A sequence's moves show one by one in the stage's row of pictures.
 			GameObject[] row=stage<4?new GameObject[]{ob0,ob1,ob3,ob4}:stage<6?new GameObject[]{obm0,obm1,obm2,obm3,obm4,obm5,obm6,obm7}:
 				new GameObject[]{obmp0,obmp1,obmp2,obmp3,obmp4,obmp5,obmp6,obms0,obms1,obms2,obms3,obms4,obms5};
+			// Once a sequence starts, the arrows work again; rrr only where a later page follows.
 			if(t[tframe]=="."){
 				tframe++;
 				touchOn=lllActive=true;
@@ -77,14 +80,12 @@ public partial class Teacher : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Everything but back goes; nothing is asked or timed until the page says so.
+	/// Hides every object of the pages; back stays.
 	/// </summary>
 	void HideAll(){
 		foreach(GameObject o in new GameObject[]{title,title1,text1nadpis,text2nadpis,text1,text2,text3,text4,text5,text6,text7,ob0,ob1,ob2,ob3,ob4,
 			obm0,obm1,obm2,obm3,obm4,obm5,obm6,obm7,obms0,obms1,obms2,obms3,obms4,obms5,obmp0,obmp1,obmp2,obmp3,obmp4,obmp5,obmp6,kocky,lll,rrr,chosestage})
 			o.SetActive(false);
-		touchOn=rotateOn=arrows=false;
-		timer=0;
 	}
 
 	/// <summary>
