@@ -10,7 +10,9 @@ public class VideoTeacherBtn : MonoBehaviour
 
     void Start()
     {
-        waitTime = 0f;
+        // Only stage1 clears the shared lockout: the player's buttons start when they first show,
+        // inside the lockout of the press that showed them.
+        if (transform.name == "stage1") waitTime = 0f;
     }
 	
     void Update()

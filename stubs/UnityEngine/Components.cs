@@ -114,6 +114,20 @@ namespace UnityEngine
     public static class GUI
     {
         public static GUISkin skin = new GUISkin();
-        public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue) { return value; }
+        /// <summary>HOST: the last slider drawn and its value.</summary>
+        public static Rect slider;
+        public static float sliderValue;
+        static bool sliding;
+        /// <summary>A press inside the bar takes the thumb; it follows the pointer until the release.</summary>
+        public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
+        {
+            Event e = Event.current;
+            if (e.type == EventType.MouseDown && position.Contains(e.mousePosition)) sliding = true;
+            if (sliding && e.type != EventType.Repaint && e.type != EventType.Layout)
+                value = leftValue + (rightValue - leftValue) * Mathf.Clamp01((e.mousePosition.x - position.x) / position.width);
+            if (e.type == EventType.MouseUp) sliding = false;
+            slider = position;
+            return sliderValue = value;
+        }
     }
 }

@@ -10,8 +10,12 @@ namespace UnityEngine
         public bool loop;
         float start, played;
         bool playing;
-        /// <summary>Seconds played.</summary>
-        public float time { get { float t = playing ? played + Time.time - start : played; return loop ? t % duration : System.Math.Min(t, duration); } }
+        /// <summary>Seconds played; setting it jumps there.</summary>
+        public float time
+        {
+            get { float t = playing ? played + Time.time - start : played; return loop ? t % duration : System.Math.Min(t, duration); }
+            set { played = System.Math.Clamp(value, 0, duration); start = Time.time; }
+        }
         public bool isPlaying { get { return playing && (loop || played + Time.time - start < duration); } }
         public void Play()
         {
