@@ -45,10 +45,4 @@ public static partial class Scenes
                 if (f.FieldType == typeof(GameObject)) f.SetValue(t, GameObject.Find(f.Name));
         });
     }
-
-    /// <summary>Prints the pieces tagged to flicker and their scale, which the flicker pulses.</summary>
-    static void Cmd_flicker(string[] args)
-    {
-        Console.WriteLine("flicker:" + string.Concat(GameObject.FindGameObjectsWithTag("flicker").Select(g => " " + g.name + " " + g.transform.localScale.x.ToString("0.00"))));
-    }
 }

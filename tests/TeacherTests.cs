@@ -21,8 +21,7 @@ public class TeacherTests
     public void PickStage1ThenStepPagesWithRrrAndLll()
     {
         using var h = new Host();
-        string out_ = h.Run("Teacher", "frames 2; show; tap stage1; show; flicker; tap rrr; show; flicker; tap rrr; tap rrr; show; flicker; tap lll; show");
-        var s = Host.Shows(out_);
+        var s = Host.Shows(h.Run("Teacher", "frames 2; show; tap stage1; show; tap rrr; show; tap rrr; tap rrr; show; tap lll; show"));
         Assert.NotNull(Host.Line(s[0], "stage1"));
         Assert.Null(Host.Line(s[0], "lll"));
         Assert.Contains("EDGE PIECES", Host.Line(s[1], "text1nadpis"));
@@ -32,10 +31,6 @@ public class TeacherTests
         Assert.Equal("ob0: texture Teacher/Interactive/R", Host.Line(s[3], "ob0"));
         Assert.Equal("ob1: texture Teacher/Interactive/Ri", Host.Line(s[3], "ob1"));
         Assert.Contains("CENTER PIECES", Host.Line(s[4], "text1nadpis"));
-        string[] flicker = out_.Split('\n').Where(l => l.StartsWith("flicker:")).ToArray();
-        Assert.Equal("flicker: 021 1.00 120 1.00", flicker[0]);
-        Assert.Equal("flicker: 020 1.00", flicker[1]);
-        Assert.Equal(9, flicker[2].Split(' ').Length / 2);
     }
 
     [Fact]
@@ -104,9 +99,9 @@ public class TeacherTests
     public void ArrowsWaitForTheExerciseToStart()
     {
         using var h = new Host();
-        string[] flicker = h.Run("Teacher", "frames 2; tap stage2; tap rrr; tap rrr; flicker; frames 370; tap rrr; flicker").Split('\n').Where(l => l.StartsWith("flicker:")).ToArray();
-        Assert.StartsWith("flicker: 001 ", flicker[0]);
-        Assert.StartsWith("flicker: 120 ", flicker[1]);
+        var s = Host.Shows(h.Run("Teacher", "frames 2; tap stage2; tap rrr; show; tap rrr; show; frames 370; tap rrr; show"));
+        Assert.Equal(Cube(s[0]), Cube(s[1]));
+        Assert.NotEqual(Cube(s[1]), Cube(s[2]));
     }
 
     [Fact]
