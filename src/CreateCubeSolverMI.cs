@@ -45,6 +45,35 @@ public class CreateCubeSolverMI : MonoBehaviour {
 		AddCube();	
 		AddSpinPoints();
 	}
+
+	/// <summary>
+	/// The colour picked on the palette farby, painted on the tapped stickers.
+	/// </summary>
+	Color farba = ColSolver.blank;
+
+	/// <summary>
+	/// Colour input until the solving starts: a tap on a child of farby picks its colour, a tap on
+	/// a sticker's collider paints it. The centres keep their colours.
+	/// </summary>
+	void Update () {
+		if(!TouchWiiU.upAsButton || SolveBtn.id > 1) return;
+		Transform farby = GameObject.Find("farby").transform;
+		for(int i = 0; i < farby.childCount; i++)
+			if(TouchWiiU.UpAsButton(farby.GetChild(i).gameObject.GetInstanceID()))
+			{
+				sound.Play(sound.button);
+				farba = farby.GetChild(i).guiTexture.color;
+			}
+		for(int f = 0; f < 6; f++)
+			for(int a = 0; a < 3; a++)
+				for(int b = 0; b < 3; b++)
+					if((a != 1 || b != 1) && TouchWiiU.UpAsButton(GameObject.Find("C" + f + a + b).GetInstanceID()))
+					{
+						ColSolver.color[f, a, b] = farba;
+						ColSolver.loadColors();
+						ColSolver.TestNaKorektnuKocku();
+					}
+	}
 	
 	private void AddCube () {
     for (int i=0; i<3; i++) {
