@@ -52,7 +52,7 @@ public class SolverTests
 
     [Theory]
     [InlineData("")]
-    [InlineData("Fi")]
+    [InlineData("F")]
     [InlineData("U2")]
     [InlineData("R U Fi L2 D B R2 Ui L F2 Di B2 Ri U2 F L D2 Bi R Ui F2 L2 D R2 B")]
     public void SolvesScrambledOneMoveAndSolvedCubes(string scramble)
