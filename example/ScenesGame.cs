@@ -6,7 +6,7 @@ public static partial class Scenes
 {
     static void Game3() { Cube(false); }
 
-    static void Training() { Cube(false); }
+    static void Training() { Cube(false, true); }
 
     static void Game2() { Cube(true); }
 
@@ -15,7 +15,7 @@ public static partial class Scenes
     static void Menu21() { StartScreen("Game2"); }
 
     /// <summary>A cube scene: the cube prefab, the clock, the move count, the frame, the view handle, the music, the result banner, the pause menu and undo.</summary>
-    static void Cube(bool two)
+    static void Cube(bool two, bool training = false)
     {
         Common();
         Backdrop();
@@ -44,14 +44,16 @@ public static partial class Scenes
         Picture("congratulations", "Game/congratulations").transform.localScale = Vector3.zero;
         GameObject menu1 = Picture("menu1", "Game/menu");
         GameObject[] buttons = new GameObject[3];
+        // Training has no button1: its cube is not solved in the solver.
         for (int i = 0; i < 3; i++) {
+            if (training && i == 1) continue;
             buttons[i] = Picture("button" + i, "Buttons/menu" + i);
             buttons[i].tag = "touch";
         }
-        foreach (GameObject g in new[] { menu1, buttons[0], buttons[1], buttons[2] }) g.SetActive(false);
-        Button<Menu>("pause", m => { m.menu1 = menu1; m.button0 = buttons[0]; m.button1 = buttons[1]; m.button2 = buttons[2]; });
-        if (two) Button<Undo2>("undo");
-        else Button<Undo3>("undo");
+        foreach (GameObject g in new[] { menu1, buttons[0], buttons[1], buttons[2] }) g?.SetActive(false);
+        GameObject pause = Button<Menu>("pause", m => { m.menu1 = menu1; m.button0 = buttons[0]; m.button1 = buttons[1]; m.button2 = buttons[2]; });
+        GameObject undo = two ? Button<Undo2>("undo") : Button<Undo3>("undo");
+        foreach (GameObject b in buttons) if (b != null) Add<ButtonMenu>(b, m => { m.menu = pause; m.undo = undo; });
     }
 
     /// <summary>A start screen: the saved game's moves and time, the panel shown when there is none,

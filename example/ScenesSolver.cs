@@ -28,8 +28,7 @@ public static partial class Scenes
         Text("found", "Solution found").guiText.enabled = false;
         GameObject turns = Text("turns");
         turns.guiText.enabled = false;
-        Button<Lll>("lll", l => l.turns = turns);
-        Button<Rrr2>("rrr", r => r.turns = turns);
+        GameObject lll = Button<Lll>("lll", l => l.turns = turns), rrr = Button<Rrr2>("rrr", r => r.turns = turns);
         GameObject menu1 = Picture("menu1", "Game/menu");
         GameObject[] buttons = new GameObject[3];
         for (int i = 0; i < 3; i++) {
@@ -46,19 +45,11 @@ public static partial class Scenes
         yes.tag = no.tag = "touch";
         GameObject ask = Obj("ask");
         GameObject solve = Button<SolveBtn>("solve", s => { s.solving = solving; s.ask = ask; });
+        foreach (GameObject b in buttons) Add<ButtonMenu>(b, m => { m.menu = menu; m.controls = new[] { solve, lll, rrr }; });
         foreach (GameObject g in new[] { ask, yes, no }) {
             Add<ShowYes_No1>(g, s => { s.show = g == ask; s.yes_no = yesNo; s.yes = yes; s.no = no; s.button0 = solve; s.button1 = menu; });
         }
         yes.transform.parent = no.transform.parent = yesNo.transform;
         yesNo.SetActive(false);
-    }
-
-    /// <summary>typ N: the way into the solver from the saved game's pause menu (1) or from the
-    /// camera input (2): sets CreateCubeSolverMI.typ and loads SolverManualInput.</summary>
-    static void Cmd_typ(string[] args)
-    {
-        CreateCubeSolverMI.typ = int.Parse(args[1]);
-        Application.LoadLevel("SolverManualInput");
-        Engine.Frame();
     }
 }

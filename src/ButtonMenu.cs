@@ -6,6 +6,11 @@ using UnityEngine;
 public class ButtonMenu : MonoBehaviour{
 
     public GameObject undo, menu, next;
+    /// <summary>
+    /// The solver's controls that Menu hides by name (solve, lll, rrr); resume and the new input
+    /// show them again.
+    /// </summary>
+    public GameObject[] controls = new GameObject[0];
 
     void Update() {
         if(TouchWiiU.UpAsButton(gameObject.GetInstanceID())) {
@@ -27,6 +32,7 @@ public class ButtonMenu : MonoBehaviour{
             if(undo != null) {
                 undo.SetActive(true);
             }
+            foreach(GameObject g in controls) g.SetActive(true);
 
             // GameObject.Find sees only active objects, so these lookups must happen before each
             // object is deactivated.
@@ -70,6 +76,7 @@ public class ButtonMenu : MonoBehaviour{
                 ColSolver.loadColors();
                 Menu.on = false;
                 menu.SetActive(true);
+                foreach(GameObject g in controls) g.SetActive(true);
                 GameObject.Find("menu1").SetActive(false);
                 GameObject.Find("button0").SetActive(false);
                 GameObject.Find("button1").SetActive(false);

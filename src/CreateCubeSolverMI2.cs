@@ -49,6 +49,36 @@ public class CreateCubeSolverMI2 : MonoBehaviour
         AddSpinPoints();
     }
 
+    /// <summary>
+    /// The colour picked on the palette farby, painted on the tapped stickers.
+    /// </summary>
+    Color farba = ColSolver2.blank;
+
+    /// <summary>
+    /// Colour input until the solving starts: a tap on a child of farby picks its colour, a tap on
+    /// a sticker's collider paints it.
+    /// </summary>
+    void Update()
+    {
+        if (!TouchWiiU.upAsButton || SolveBtn2.id > 1) return;
+        Transform farby = GameObject.Find("farby").transform;
+        for (int i = 0; i < farby.childCount; i++)
+            if (TouchWiiU.UpAsButton(farby.GetChild(i).gameObject.GetInstanceID()))
+            {
+                sound.Play(sound.button);
+                farba = farby.GetChild(i).guiTexture.color;
+            }
+        for (int f = 0; f < 6; f++)
+            for (int a = 0; a < 2; a++)
+                for (int b = 0; b < 2; b++)
+                    if (TouchWiiU.UpAsButton(GameObject.Find("C" + f + a + b).GetInstanceID()))
+                    {
+                        ColSolver2.color[f, a, b] = farba;
+                        ColSolver2.loadColors();
+                        ColSolver2.TestNaKorektnuKocku();
+                    }
+    }
+
     void AddCube()
     {
         // i, j, k pick the x, y, z half; each outer face gets one sticker per cubie, so a corner

@@ -174,7 +174,9 @@ public class SolverSceneTests
             save.Append('\n');
         }
         File.WriteAllText(h.Save, save.ToString());
-        var shows = Host.Shows(h.Run("SolverManualInput", "typ 1; frames 1; show; tap solve; show; tap yes; show; frames 20; show"));
+        // Continue the saved game, give it up in the pause menu's button1
+        var shows = Host.Shows(h.Run("Menu22", "tap button1; frames 1; tap pause; tap button1; frames 1; show; tap solve; show; tap yes; show; frames 20; show"));
+        Assert.StartsWith("scene SolverManualInput", shows[0][0]);
         Assert.False(Solved(shows[0]));
         Assert.Equal("yes: texture Buttons/yes", Host.Line(shows[1], "yes"));
         Assert.Null(Host.Line(shows[1], "solving"));
