@@ -81,14 +81,15 @@ public class ButtonMenu : MonoBehaviour{
                 GameObject.Find("button0").SetActive(false);
                 GameObject.Find("button1").SetActive(false);
                 GameObject.Find("button2").SetActive(false);
+                // The solver shows found and turns by their text, finding them by name: the objects stay.
                 if(GameObject.Find("found") != null) {
-                    GameObject.Find("found").SetActive(false);
+                    GameObject.Find("found").guiText.enabled = false;
                 }
                 if(GameObject.Find("solving") != null) {
                     GameObject.Find("solving").SetActive(false);
                 }
                 if(GameObject.Find("turns") != null) {
-                    GameObject.Find("turns").SetActive(false);
+                    GameObject.Find("turns").guiText.enabled = false;
                 }
                 SolveBtn.turn = 1;
                 for(int i = 0; i < GameObject.Find("farby").transform.childCount; i++) {

@@ -9,7 +9,7 @@ public class SolverSceneTests
     static readonly int[][] Normal = { new[] { 0, 0, 1 }, new[] { 0, 0, -1 }, new[] { -1, 0, 0 }, new[] { 1, 0, 0 }, new[] { 0, -1, 0 }, new[] { 0, 1, 0 } };
 
     /// <summary>The colour (face number of the solved cube) of each sticker [face, a, b] after the moves ("F", "Fi", "F2").</summary>
-    static int[,,] Scramble(string moves)
+    internal static int[,,] Scramble(string moves)
     {
         var c = new int[6, 3, 3];
         for (int f = 0; f < 6; f++) for (int a = 0; a < 3; a++) for (int b = 0; b < 3; b++) c[f, a, b] = f;
@@ -43,7 +43,7 @@ public class SolverSceneTests
     }
 
     /// <summary>The taps that paint the cube: a colour on the palette, then its stickers (the centres are given).</summary>
-    static string Paint(int[,,] c)
+    internal static string Paint(int[,,] c)
     {
         var sb = new StringBuilder();
         for (int colour = 0; colour < 6; colour++) {
@@ -66,7 +66,7 @@ public class SolverSceneTests
         return faces.Values.All(s => s.Count == 1);
     }
 
-    static int Turns(string[] show)
+    internal static int Turns(string[] show)
     {
         string line = Host.Line(show, "turns");
         Assert.NotNull(line);
