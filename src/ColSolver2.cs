@@ -7,7 +7,7 @@ using UnityEngine;
 public class ColSolver2 {
 	public static Color[, ,] color = new Color[6, 2, 2];
 
-	//Farby
+	//Colours, as Col2 has them
 	public static Color red = new Color (0.76862746f, 0.11764706f, 0.22745098f, 1);
 	public static Color green = new Color (0, 0.61960787f, 0.3764706f, 1);
 	public static Color blue = new Color (0, 0.31764707f, 0.7294118f, 1);
@@ -25,7 +25,7 @@ public class ColSolver2 {
 	/// </summary>
 	private static bool parity;
 
-	//Nastav prazdne farby
+	//Blank stickers for a new input
 	public static void loadNewColors () {
 		for (int i = 0; i < 6; i++) {
 			for (int j = 0; j < 2; j++) {
@@ -42,7 +42,7 @@ public class ColSolver2 {
 		SolveBtn2.id = 0;
 	}
 
-	//Nacitaj farby ulozenej hry, ako ich uklada Col2
+	//The saved 2x2 game's colours, as Col2 stores them
 	public static void loadCube2Colors () {
 		for (int i = 0; i < 6; i++) {
 			string colors = PlayerPrefs.GetString (i + "R2", new string ("bgroyw" [i], 4));
@@ -74,7 +74,7 @@ public class ColSolver2 {
 		TestNaKorektnuKocku ();
 	}
 
-	//Farby z kamery: rohy zachytenej kocky
+	//The camera's colours: the corners of the captured cube
 	public static void loadCameraInputColors () {
 		for (int i = 0; i < 6; i++) {
 			for (int j = 0; j < 2; j++) {
@@ -87,7 +87,7 @@ public class ColSolver2 {
 		posa = -1;
 	}
 
-	//Zobraz farby na kockach, ako ich rozklada CreateCubeSolverMI2
+	//Shows the colours on the cubies, as CreateCubeSolverMI2 lays them out
 	public static void loadColors () {
 		for (int i = 0; i < 2; i++) {
 			for (int j = 0; j < 2; j++) {
@@ -176,7 +176,7 @@ public class ColSolver2 {
 		return status;
 	}
 
-	//Test na korektnu kocku: len vtedy je tlacidlo riesenia pripravene
+	//Whether the colours make a real cube; only then is the solve button ready
 	public static void TestNaKorektnuKocku () {
 		parity = false;
 		int status = Test ();
@@ -189,7 +189,7 @@ public class ColSolver2 {
 		SolveBtn2.id = correctCube ? 1 : 0;
 	}
 
-	//Uhlova pozicia rukovatela a miesto loga
+	//The logo's angle and its sticker (posa face, posb and posc its indices; -1: none)
 	public static int angle;
 	public static int posa;
 	public static int posb;
