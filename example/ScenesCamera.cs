@@ -1,0 +1,36 @@
+// The camera input of the cube's colours: the camera's picture (a tap captures the face in view),
+// the face to show next, the next button and the pause menu.
+using System;
+using UnityEngine;
+
+public static partial class Scenes
+{
+    static void SolverCameraInput()
+    {
+        Common();
+        Backdrop();
+        GameObject next = Picture("next", "Buttons/next");
+        next.tag = "touch";
+        next.SetActive(false);
+        GameObject face = Text("face", "Face 1/6");
+        GameObject picture = Picture("picture");
+        picture.tag = "touch";
+        Add<CameraInputScript>(picture, c => { c.next = next; c.text = face; });
+        GameObject menu1 = Picture("menu1", "Game/menu");
+        GameObject[] buttons = new GameObject[3];
+        for (int i = 0; i < 3; i++) {
+            buttons[i] = Picture("button" + i, "Buttons/menu" + i);
+            buttons[i].tag = "touch";
+        }
+        foreach (GameObject g in new[] { menu1, buttons[0], buttons[1], buttons[2] }) g.SetActive(false);
+        Button<Menu>("menu", m => { m.menu1 = menu1; m.button0 = buttons[0]; m.button1 = buttons[1]; m.button2 = buttons[2]; });
+    }
+
+    /// <summary>camera FILE: puts the PPM picture FILE (P6 or P3) in front of the camera; camera
+    /// alone prints whether the camera is on.</summary>
+    static void Cmd_camera(string[] args)
+    {
+        if (args.Length > 1) WebCamTexture.Show(args[1]);
+        else Console.WriteLine(CameraInputScript.wt != null && CameraInputScript.wt.isPlaying ? "camera on" : "camera off");
+    }
+}
