@@ -4,12 +4,12 @@ using System.Text;
 public class SolverSceneTests
 {
     static readonly string[] Names = { "blue", "green", "red", "orange", "yellow", "white" };
-    static readonly string[] Rgb = { "0,81,186", "0,158,96", "196,30,58", "255,88,0", "255,213,0", "255,255,255" };
+    internal static readonly string[] Rgb = { "0,81,186", "0,158,96", "196,30,58", "255,88,0", "255,213,0", "255,255,255" };
     // Outward normals of the faces 0 F, 1 B, 2 L, 3 R, 4 D, 5 U, in right-handed coordinates (z toward the viewer of F)
     static readonly int[][] Normal = { new[] { 0, 0, 1 }, new[] { 0, 0, -1 }, new[] { -1, 0, 0 }, new[] { 1, 0, 0 }, new[] { 0, -1, 0 }, new[] { 0, 1, 0 } };
 
     /// <summary>The colour (face number of the solved cube) of each sticker [face, a, b] after the moves ("F", "Fi", "F2").</summary>
-    static int[,,] Scramble(string moves)
+    internal static int[,,] Scramble(string moves)
     {
         var c = new int[6, 3, 3];
         for (int f = 0; f < 6; f++) for (int a = 0; a < 3; a++) for (int b = 0; b < 3; b++) c[f, a, b] = f;
@@ -55,7 +55,7 @@ public class SolverSceneTests
     }
 
     /// <summary>Whether the cubies in a show are solved: each face's nine stickers (material slots as CreateCubeSolverMI paints them) of one colour.</summary>
-    static bool Solved(string[] show)
+    internal static bool Solved(string[] show)
     {
         var faces = new Dictionary<int, HashSet<string>>();
         for (int i = 0; i < 3; i++) for (int j = 0; j < 3; j++) for (int k = 0; k < 3; k++) {
@@ -66,7 +66,7 @@ public class SolverSceneTests
         return faces.Values.All(s => s.Count == 1);
     }
 
-    static int Turns(string[] show)
+    internal static int Turns(string[] show)
     {
         string line = Host.Line(show, "turns");
         Assert.NotNull(line);
@@ -74,12 +74,12 @@ public class SolverSceneTests
     }
 
     /// <summary>Solve from where the cube is; a show with solving up, then one with the result.</summary>
-    const string Solve = "tap solve; show; frames 20; show\n";
+    internal const string Solve = "tap solve; show; frames 20; show\n";
     /// <summary>A show every 6 frames over 3 s: the solution's current move is played forward and back in that time.</summary>
     static readonly string Watch = string.Concat(Enumerable.Repeat("frames 6; show\n", 30));
 
     /// <summary>Steps to the last move (taps past it are not taken), back one and forward again; shows at the last two steps, then Watch.</summary>
-    static readonly string Steps = string.Concat(Enumerable.Repeat("tap rrr; frames 150\n", 29)) + "tap lll; show; frames 150; tap rrr; show\n" + Watch;
+    internal static readonly string Steps = string.Concat(Enumerable.Repeat("tap rrr; frames 150\n", 29)) + "tap lll; show; frames 150; tap rrr; show\n" + Watch;
 
     [Fact]
     public void PaintedScrambleIsSolvedSteppingForwardAndBack()
@@ -98,7 +98,7 @@ public class SolverSceneTests
         Assert.Contains(shows.Skip(4), Solved);
     }
 
-    static int[,,] Swap(int[,,] c, int f, int a, int b, int g, int x, int y)
+    internal static int[,,] Swap(int[,,] c, int f, int a, int b, int g, int x, int y)
     {
         (c[f, a, b], c[g, x, y]) = (c[g, x, y], c[f, a, b]);
         return c;
