@@ -23,7 +23,9 @@ public static partial class Scenes
             buttons[i].tag = "touch";
         }
         foreach (GameObject g in new[] { menu1, buttons[0], buttons[1], buttons[2] }) g.SetActive(false);
-        Button<Menu>("menu", m => { m.menu1 = menu1; m.button0 = buttons[0]; m.button1 = buttons[1]; m.button2 = buttons[2]; });
+        GameObject menu = Button<Menu>("menu", m => { m.menu1 = menu1; m.button0 = buttons[0]; m.button1 = buttons[1]; m.button2 = buttons[2]; });
+        // next marks the camera input for ButtonMenu: button1 changes the method to the manual input of the captured colours.
+        foreach (GameObject b in buttons) Add<ButtonMenu>(b, m => { m.menu = menu; m.next = next; });
     }
 
     /// <summary>camera FILE: puts the PPM picture FILE (P6 or P3) in front of the camera; camera

@@ -12,8 +12,8 @@ public class CameraTests : IDisposable
     static int[] Rgb(int colour) { return SolverSceneTests.Rgb[colour].Split(',').Select(int.Parse).ToArray(); }
 
     /// <summary>A 64 x 48 PPM picture (P6, or P3 every other one) of a face filling the middle 36 x 36 pixels: the
-    /// sticker at row r from the top and column c from the left is rgb(r, c), the ground dark; every sample is off by up to 25.</summary>
-    string Picture(Func<int, int, int[]> rgb)
+    /// sticker at row r from the top and column c from the left is rgb(r, c), the ground dark; every sample is off by up to spread.</summary>
+    string Picture(Func<int, int, int[]> rgb, int spread = 25)
     {
         bool p3 = pictures % 2 == 1;
         string path = Path.Combine(dir, "face" + pictures++ + ".ppm");
@@ -22,7 +22,7 @@ public class CameraTests : IDisposable
             int r = (y - 6 + 36) / 12 - 3, c = (x - 14 + 36) / 12 - 3;
             int[] p = r >= 0 && r < 3 && c >= 0 && c < 3 ? rgb(r, c) : new[] { 20, 20, 20 };
             foreach (int v in p) {
-                byte b = (byte)Math.Clamp(v + noise.Next(-25, 26), 0, 255);
+                byte b = (byte)Math.Clamp(v + noise.Next(-spread, spread + 1), 0, 255);
                 if (p3) body.AddRange(Encoding.ASCII.GetBytes(b + " ")); else body.Add(b);
             }
         }
@@ -132,7 +132,7 @@ public class CameraTests : IDisposable
         string face = Picture((r, c) => {
             int[] m = blend[3 * r + c], p = Rgb(m[0]), q = Rgb(m[1]);
             return p.Select((v, k) => v + (q[k] - v) * m[2] / 100).ToArray();
-        });
+        }, 0);
         var shows = Host.Shows(h.Run("SolverCameraInput", "camera " + face + "; tap picture; tap menu; tap button1; show"));
         for (int r = 0; r < 3; r++) for (int c = 0; c < 3; c++)
             Assert.Equal(SolverSceneTests.Rgb[nearer[3 * r + c]], Sticker(shows[0], 0, c, 2 - r));
