@@ -81,6 +81,41 @@ public static partial class Scenes
         Add<Camera>(Obj("GamePad Camera"), c => c.targetScreenIndex = 1);
     }
 
+    /// <summary>The pause button NAME with Menu, and its menu: menu1 and button0-button2 (button1 where the
+    /// scene has one), each button with ButtonMenu, its fields set by set.</summary>
+    static GameObject Pause(string name, bool button1, Action<ButtonMenu> set)
+    {
+        GameObject menu1 = Picture("menu1", "Game/menu");
+        GameObject[] buttons = new GameObject[3];
+        for (int i = 0; i < 3; i++) {
+            if (i == 1 && !button1) continue;
+            buttons[i] = Picture("button" + i, "Buttons/menu" + i);
+            buttons[i].tag = "touch";
+        }
+        foreach (GameObject g in new[] { menu1, buttons[0], buttons[1], buttons[2] }) g?.SetActive(false);
+        GameObject pause = Button<Menu>(name, m => { m.menu1 = menu1; m.button0 = buttons[0]; m.button1 = buttons[1]; m.button2 = buttons[2]; });
+        foreach (GameObject b in buttons) if (b != null) Add<ButtonMenu>(b, m => { m.menu = pause; set(m); });
+        return pause;
+    }
+
+    /// <summary>A solver's palette farby, a button a colour in its tint, and the solver's texts; returns solving.</summary>
+    static GameObject Palette(params Color[] colors)
+    {
+        GameObject farby = Obj("farby");
+        string[] names = { "blue", "green", "red", "orange", "yellow", "white" };
+        for (int i = 0; i < 6; i++) {
+            GameObject b = Picture(names[i], "Buttons/" + names[i]);
+            b.tag = "touch";
+            b.guiTexture.color = colors[i];
+            b.transform.parent = farby.transform;
+        }
+        GameObject solving = Text("solving", "Solving...");
+        solving.SetActive(false);
+        Text("found", "Solution found").guiText.enabled = false;
+        Text("turns").guiText.enabled = false;
+        return solving;
+    }
+
     static void MenuMusic()
     {
         GameObject music = Obj("music");

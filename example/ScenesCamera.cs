@@ -16,16 +16,8 @@ public static partial class Scenes
         GameObject picture = Picture("picture");
         picture.tag = "touch";
         Add<CameraInputScript>(picture, c => { c.next = next; c.text = face; });
-        GameObject menu1 = Picture("menu1", "Game/menu");
-        GameObject[] buttons = new GameObject[3];
-        for (int i = 0; i < 3; i++) {
-            buttons[i] = Picture("button" + i, "Buttons/menu" + i);
-            buttons[i].tag = "touch";
-        }
-        foreach (GameObject g in new[] { menu1, buttons[0], buttons[1], buttons[2] }) g.SetActive(false);
-        GameObject menu = Button<Menu>("menu", m => { m.menu1 = menu1; m.button0 = buttons[0]; m.button1 = buttons[1]; m.button2 = buttons[2]; });
         // next marks the camera input for ButtonMenu: button1 changes the method to the manual input of the captured colours.
-        foreach (GameObject b in buttons) Add<ButtonMenu>(b, m => { m.menu = menu; m.next = next; });
+        Pause("menu", true, m => m.next = next);
     }
 
     /// <summary>camera FILE: puts the PPM picture FILE (P6 or P3) in front of the camera; camera

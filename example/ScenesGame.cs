@@ -42,18 +42,9 @@ public static partial class Scenes
         music.AsPrefab();
         Add<musicGame>(Obj("musicGame"), m => m.musicTmp = music);
         Picture("congratulations", "Game/congratulations").transform.localScale = Vector3.zero;
-        GameObject menu1 = Picture("menu1", "Game/menu");
-        GameObject[] buttons = new GameObject[3];
-        // Training has no button1: its cube is not solved in the solver.
-        for (int i = 0; i < 3; i++) {
-            if (training && i == 1) continue;
-            buttons[i] = Picture("button" + i, "Buttons/menu" + i);
-            buttons[i].tag = "touch";
-        }
-        foreach (GameObject g in new[] { menu1, buttons[0], buttons[1], buttons[2] }) g?.SetActive(false);
-        GameObject pause = Button<Menu>("pause", m => { m.menu1 = menu1; m.button0 = buttons[0]; m.button1 = buttons[1]; m.button2 = buttons[2]; });
         GameObject undo = two ? Button<Undo2>("undo") : Button<Undo3>("undo");
-        foreach (GameObject b in buttons) if (b != null) Add<ButtonMenu>(b, m => { m.menu = pause; m.undo = undo; });
+        // Training has no button1: its cube is not solved in the solver.
+        Pause("pause", !training, m => m.undo = undo);
     }
 
     /// <summary>A start screen: the saved game's moves and time, the panel shown when there is none,

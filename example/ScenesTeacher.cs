@@ -37,10 +37,7 @@ public static partial class Scenes
         Touch("back", "Buttons/back");
         GameObject stages = Obj("chosestage");
         for (int i = 1; i <= 6; i++) Touch("stage" + i, "Teacher/stage" + i).transform.parent = stages.transform;
-        GameObject[] menu = new[] { "menu1", "button0", "button1", "button2" }.Select(n => Touch(n, "Buttons/" + n)).ToArray();
-        foreach (GameObject m in menu) m.SetActive(false);
-        GameObject pause = Button<Menu>("pause", m => { m.menu1 = menu[0]; m.button0 = menu[1]; m.button1 = menu[2]; m.button2 = menu[3]; });
-        foreach (GameObject m in menu.Skip(1)) Add<ButtonMenu>(m, b => b.menu = pause);
+        Pause("pause", true, m => { });
         Add<Teacher>(Obj("teacher"), t => {
             foreach (FieldInfo f in typeof(Teacher).GetFields())
                 if (f.FieldType == typeof(GameObject)) f.SetValue(t, GameObject.Find(f.Name));
