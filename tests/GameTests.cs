@@ -173,6 +173,26 @@ public class GameTests
         Assert.Contains("\"Moves: 0\"", Host.Line(s[0], "count"));
     }
 
+    /// <summary>Leaves a scrambled game turned once through the pause menu, then starts the program again and continues it.</summary>
+    static void LeftGameContinues(string menu)
+    {
+        using var h = Game();
+        var left = Host.Shows(h.Run(menu, "tap button0; " + Scrambled + "; pad A 0 1; frames 100; show; tap pause; tap button2; frames 1"))[0];
+        var s = Host.Shows(h.Run(menu, "frames 1; show; tap button1; frames 1; show"));
+        Assert.Contains("\"Moves 1  Time ", Host.Line(s[0], "movesTime"));
+        Assert.Null(Host.Line(s[0], "panel"));
+        Assert.Equal(Host.Line(left, "count"), Host.Line(s[1], "count"));
+        Assert.Equal(Host.Line(left, "time"), Host.Line(s[1], "time"));
+        Assert.Equal(Cubies(left), Cubies(s[1]));
+    }
+
+    [Fact]
+    public void ALeftGameContinuesWithTheSameCubeMovesAndTime()
+    {
+        LeftGameContinues("Menu22");
+        LeftGameContinues("Menu21");
+    }
+
     [Fact]
     public void ContinueBringsBackTheSavedCubeMovesAndTime()
     {
