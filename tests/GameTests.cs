@@ -222,9 +222,14 @@ public class GameTests
         using var h = Game();
         string o = h.Run("Menu22", "tap button0; " + Scrambled + "; frames 1");
         string[] moves = Moves(o);
-        o = h.Run("Menu22", "tap button0; " + Scrambled + "; " + TurnBack(moves) + "; frames 200; show");
+        o = h.Run("Menu22", "tap button0; " + Scrambled + "; " + TurnBack(moves) + "; frames 200; show; pad A; frames 10; show");
+        File.Delete(Path.ChangeExtension(h.Save, ".nex.dat"));
         Assert.Contains("Koniec HRY! Pocet tahov: " + moves.Length, o);
         Assert.Contains("scene Achievements", o);
+        // The A button uploads the result: row 1 of the 3x3 table shows the player and the moves.
+        string[] table = Host.Shows(o).Last();
+        Assert.Contains("gt(Clone): text \"Player\"", table);
+        Assert.Contains("gt(Clone): text \"" + moves.Length + "\"", table);
         var p = h.Prefs();
         Assert.Equal("1", p["FR3_pos"]);
         Assert.Equal(moves.Length.ToString(), p["FR3_moves"]);
