@@ -124,17 +124,26 @@ public class ColSolver
 	/// </summary>
 	public static string[] getFaces()
 	{
+		return getFaces(getColorOnPosition);
+	}
+
+	/// <summary>
+	/// The six faces of the letters that at gives for each face's positions, read as getFaces reads
+	/// them; the 2x2 solver gives its own.
+	/// </summary>
+	public static string[] getFaces(System.Func<int, int, int, string> at)
+	{
 		string[] args = new string[7] {"kcube", "U:", "D:", "F:", "B:", "L:", "R:"};
 		for (int k = 0; k < 3; k++)
 		{
 			for (int l = 0; l < 3; l++)
 			{
-				args[3] += getColorOnPosition(0, l, 2 - k);
-				args[4] += getColorOnPosition(1, 2 - l, 2 - k);
-				args[5] += getColorOnPosition(2, 2 - k, 2 - l);
-				args[6] += getColorOnPosition(3, 2 - k, l);
-				args[2] += getColorOnPosition(4, l, k);
-				args[1] += getColorOnPosition(5, l, 2 - k);
+				args[3] += at(0, l, 2 - k);
+				args[4] += at(1, 2 - l, 2 - k);
+				args[5] += at(2, 2 - k, 2 - l);
+				args[6] += at(3, 2 - k, l);
+				args[2] += at(4, l, k);
+				args[1] += at(5, l, 2 - k);
 			}
 		}
 		return args;
@@ -145,10 +154,18 @@ public class ColSolver
 	/// </summary>
 	public static void TestNaKorektnuKocku()
 	{
-		FaceletCube facelet = new FaceletCube();
-		int status = new CubeParser().ParseInput(getFaces(), facelet);
-		if(status == 0) status = facelet.Validate(new KociembaCube(), new KociembaCube());
-		correctCube = status == 0;
+		correctCube = Test(getFaces()) == 0;
 		SolveBtn.id = correctCube ? 1 : 0;
+	}
+
+	/// <summary>
+	/// The status of the faces as the two-phase solver checks them: 0 for a real cube.
+	/// </summary>
+	public static int Test(string[] faces)
+	{
+		FaceletCube facelet = new FaceletCube();
+		int status = new CubeParser().ParseInput(faces, facelet);
+		if(status == 0) status = facelet.Validate(new KociembaCube(), new KociembaCube());
+		return status;
 	}
 }

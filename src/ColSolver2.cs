@@ -157,23 +157,7 @@ public class ColSolver2 {
 	/// The 3x3 of getColorOnPosition, checked as the two-phase solver checks it.
 	/// </summary>
 	private static int Test () {
-		string[] args = new string[7] {"kcube", "U:", "D:", "F:", "B:", "L:", "R:"};
-		for (int k = 0; k < 3; k++) {
-			for (int l = 0; l < 3; l++) {
-				args [3] += getColorOnPosition (0, l, 2 - k);
-				args [4] += getColorOnPosition (1, 2 - l, 2 - k);
-				args [5] += getColorOnPosition (2, 2 - k, 2 - l);
-				args [6] += getColorOnPosition (3, 2 - k, l);
-				args [2] += getColorOnPosition (4, l, k);
-				args [1] += getColorOnPosition (5, l, 2 - k);
-			}
-		}
-		FaceletCube facelet = new FaceletCube ();
-		int status = new CubeParser ().ParseInput (args, facelet);
-		if (status == 0) {
-			status = facelet.Validate (new KociembaCube (), new KociembaCube ());
-		}
-		return status;
+		return ColSolver.Test (ColSolver.getFaces (getColorOnPosition));
 	}
 
 	//Whether the colours make a real cube; only then is the solve button ready
