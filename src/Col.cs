@@ -82,7 +82,7 @@ public class Col
 		}
 		angle = Init.training ? 0 : PlayerPrefs.GetInt("angle", 0);
 		Control.count = Init.training ? 0 : PlayerPrefs.GetInt("count", 0);
-		// Appends to tahy without clearing it first.
+		Control.tahy.Clear();
 		for(int i = 0; i < Control.count; i++) Control.tahy.Add(PlayerPrefs.GetString("undo" + i, string.Empty));
 	}
 

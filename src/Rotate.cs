@@ -460,8 +460,8 @@ public class Rotate : MonoBehaviour
 
 			//Vitaz
 			if (rotationType == string.Empty && Col.TestNaVyhru ()) {
-				musicGame.music_gp.audio.volume = 0.2f;
-				musicGame.music_tv.audio.volume = 0.2f;
+				musicGame.music_gp.audio.volume = Options.music ? 0.2f : 0;
+				musicGame.music_tv.audio.volume = Options.music ? 0.2f : 0;
 
 				
 				sound.Play (sound.congratulation);		

@@ -351,8 +351,8 @@ public class Rotate2 : MonoBehaviour {
 			Col2.saveUndo();
 			Col2.saveColors();
 			if(Col2.TestNaVyhru()){
-				musicGame.music_gp.audio.volume = 0.2f;
-      			musicGame.music_tv.audio.volume = 0.2f;
+				musicGame.music_gp.audio.volume = Options.music ? 0.2f : 0;
+      			musicGame.music_tv.audio.volume = Options.music ? 0.2f : 0;
 				sound.Play(sound.congratulation);
 				// The achievements scene only loads once this scale animation completes, through
 				// LoadAchievements.

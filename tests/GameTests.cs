@@ -208,6 +208,17 @@ public class GameTests
     }
 
     [Fact]
+    public void UndoInAGameContinuedAfterTrainingTurnsBackTheSavedMove()
+    {
+        using var h = Game(save: Saved3);
+        var s = Host.Shows(h.Run("Training", Scrambled + "; pad A 1 1; frames 20; pad A 1 -1; frames 20; tap pause; tap button2; frames 1; "
+            + "tap game3; frames 1; tap button1; frames 1; show; tap undo; frames 40; show"));
+        Assert.Contains("\"Moves: 0\"", Host.Line(s[1], "count"));
+        Assert.NotEmpty(Changed(s[0], s[1]));
+        Assert.All(Changed(s[0], s[1]), c => Assert.Equal('2', c[1]));
+    }
+
+    [Fact]
     public void WithoutASavedGameContinueIsHiddenAndThePanelShows()
     {
         using var h = Game();
@@ -222,10 +233,12 @@ public class GameTests
         using var h = Game();
         string o = h.Run("Menu22", "tap button0; " + Scrambled + "; frames 1");
         string[] moves = Moves(o);
-        o = h.Run("Menu22", "tap button0; " + Scrambled + "; " + TurnBack(moves) + "; frames 200; show; pad A; frames 10; show");
+        o = h.Run("Menu22", "tap button0; " + Scrambled + "; " + TurnBack(moves) + "; show; frames 200; show; pad A; frames 10; show");
         File.Delete(Path.ChangeExtension(h.Save, ".nex.dat"));
         Assert.Contains("Koniec HRY! Pocet tahov: " + moves.Length, o);
         Assert.Contains("scene Achievements", o);
+        // The win lowers the music only where the option has it on: here it stays off.
+        Assert.Equal(2, Host.Shows(o)[0].Count(l => l.StartsWith("music(Clone): plays Game/music volume 0 ")));
         // The A button uploads the result: row 1 of the 3x3 table shows the player and the moves.
         string[] table = Host.Shows(o).Last();
         Assert.Contains("gt(Clone): text \"Player\"", table);
@@ -269,9 +282,10 @@ public class GameTests
         Assert.All(Changed(s[1], s[2]), c => Assert.Equal('1', c[1]));
         Assert.Contains("\"Moves: 0\"", Host.Line(s[3], "count"));
         Assert.Empty(Changed(s[1], s[3]));
-        o = h.Run("Menu21", "tap button0; " + Scrambled + "; " + TurnBack(moves) + "; frames 200; show");
+        o = h.Run("Menu21", "tap button0; " + Scrambled + "; " + TurnBack(moves) + "; show; frames 200; show");
         Assert.Contains("Koniec HRY R2! Pocet tahov: " + moves.Length, o);
         Assert.Contains("scene Achievements", o);
+        Assert.Equal(2, Host.Shows(o)[0].Count(l => l.StartsWith("music(Clone): plays Game/music volume 0 ")));
         Assert.Equal(moves.Length.ToString(), h.Prefs()["FR2_moves"]);
         Assert.Equal("0", h.Prefs()["zamiesaneR2"]);
     }

@@ -153,7 +153,6 @@ namespace UnityEngine
         public static string GetString(string key, string def = "") { return Values().TryGetValue(key, out object v) && v is string s ? s : def; }
         public static void SetInt(string key, int value) { Values()[key] = value; }
         public static void SetString(string key, string value) { Values()[key] = value; }
-        public static bool HasKey(string key) { return Values().ContainsKey(key); }
         /// <summary>Serialises the prefs into the save stand-in's buffer; WiiUSave's FlushQuota writes it.</summary>
         public static void Save()
         {

@@ -76,7 +76,6 @@ namespace UnityEngine
             return (Object[])a;
         }
         public static T[] FindObjectsOfType<T>() where T : Object { return (T[])FindObjectsOfType(typeof(T)); }
-        public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
     }
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }

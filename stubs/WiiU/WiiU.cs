@@ -9,10 +9,10 @@ namespace UnityEngine
 {
     public enum WiiUGamePadButton
     {
-        A, B, X, Y, L, R, ZL, ZR, Up, Down, Left, Right, Plus, Minus,
+        A, B, L, R, ZL, ZR, Up, Down, Left, Right,
         WPAD_BUTTON_A = A, WPAD_BUTTON_B = B, WPAD_BUTTON_L = L, WPAD_BUTTON_R = R, WPAD_BUTTON_ZL = ZL, WPAD_BUTTON_ZR = ZR,
         WPAD_BUTTON_UP = Up, WPAD_BUTTON_DOWN = Down, WPAD_BUTTON_LEFT = Left, WPAD_BUTTON_RIGHT = Right,
-        DPAD_UP = Up, DPAD_DOWN = Down, DPAD_LEFT = Left, DPAD_RIGHT = Right
+        DPAD_UP = Up, DPAD_DOWN = Down
     }
 
     public class WiiUGamePad
