@@ -77,6 +77,8 @@ public class ButtonMenu : MonoBehaviour{
                 Menu.on = false;
                 menu.SetActive(true);
                 foreach(GameObject g in controls) g.SetActive(true);
+                // The solve button hid its texture when the solving started.
+                GameObject.Find("solve").guiTexture.enabled = true;
                 GameObject.Find("menu1").SetActive(false);
                 GameObject.Find("button0").SetActive(false);
                 GameObject.Find("button1").SetActive(false);
@@ -100,6 +102,8 @@ public class ButtonMenu : MonoBehaviour{
 
                 CreateCubeSolverMI.typ = 0;
                 SolveBtn.id = 0;
+                // No moves until the next solve: rrr steps while turn is below turns.
+                SolveBtn.turns = 0;
                 SolveBtn.zmena = SolveBtn.zmena2 = 0;
                 RotateSolver.back = false;
                 RotateSolver.tocenie = false;

@@ -9,6 +9,10 @@ public class SolveBtn : MonoBehaviour
 	/// The ShowYes_No1 that asks before the saved game's scrambled cube is solved.
 	/// </summary>
 	public GameObject ask;
+	/// <summary>
+	/// The pause button, hidden while the solver searches: a hidden object is not found by name.
+	/// </summary>
+	GameObject menu;
 	public static int id;
 	public static int turns = 0;
 	public static int turn = 0;
@@ -49,7 +53,8 @@ public class SolveBtn : MonoBehaviour
 			}
 			sound.Play(sound.button);
 			gameObject.guiTexture.enabled = false;//Disables button
-			GameObject.Find("menu").SetActive(false);//Disables menu
+			menu = GameObject.Find("menu");
+			menu.SetActive(false);//Disables menu, until the search ends
 			solving.SetActive(true);//Enables solving text
 			id = 2;
 			StartCoroutine(StartSolver());//Starts Solving
@@ -77,6 +82,7 @@ public class SolveBtn : MonoBehaviour
 		Solver solver = new Solver(kCube ,backUp);
 		solver.InitializeTables ();
 		solver.Solve (kCube);
+		menu.SetActive(true);
 		// The steps start at the first move, which RotateSolver plays forward and back until the
 		// player steps on with Rrr2 or back with Lll.
 		if (turns > 0)

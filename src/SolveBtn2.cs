@@ -5,6 +5,8 @@ public class SolveBtn2 : MonoBehaviour
 {
 	//Start Solving
 	public GameObject solving;
+	//Pause button, hidden while solving (a hidden object is not found by name)
+	GameObject menu;
 	public static int id;
 	public static int turns = 0;
 	public static int turn = 0;
@@ -33,7 +35,8 @@ public class SolveBtn2 : MonoBehaviour
 		{
 			sound.Play(sound.button);
 			gameObject.guiTexture.enabled = false;//Disables button
-			GameObject.Find("menu").SetActive(false);//Disables menu
+			menu = GameObject.Find("menu");
+			menu.SetActive(false);//Disables menu, until the search ends
 			solving.SetActive(true);//Enables solving text
 			id = 2;
 			StartCoroutine(StartSolver());//Starts Solving
@@ -85,5 +88,6 @@ public class SolveBtn2 : MonoBehaviour
 		Solver solver = new Solver(kCube ,backUp);
 		solver.InitializeTables ();
 		solver.Solve (kCube);
+		menu.SetActive(true);
 	}
 }

@@ -98,6 +98,29 @@ public class SolverSceneTests
         Assert.Contains(shows.Skip(4), Solved);
     }
 
+    [Fact]
+    public void PauseWhileSteppingStopsTheTurnAndANewInputSolvesAnotherCube()
+    {
+        using var h = new Host();
+        string quarters = string.Concat(Enumerable.Repeat("frames 30; show\n", 4));
+        var shows = Host.Shows(h.Run("SolverManualInput", Paint(Scramble("R U Fi L2 D")) + Solve + "tap rrr; frames 150; tap rrr; frames 30; tap menu; show\n"
+            + quarters + "tap button0\n" + quarters + "tap menu; tap button1; tap rrr; frames 10; show\n" + Paint(Scramble("Ri")) + Solve + Watch
+            + "tap menu; tap button2; frames 1; show"));
+        IEnumerable<string> Cubies(string[] show) => show.Where(l => char.IsDigit(l[0]));
+        Assert.NotNull(Host.Line(shows[1], "menu"));
+        // Paused mid-turn the cube stays as it is (a turn takes 54 frames at least); resumed, the turn ends
+        Assert.All(shows[3..7], s => Assert.Equal(Cubies(shows[2]), Cubies(s)));
+        Assert.Contains(shows[7..11], s => !Cubies(s).SequenceEqual(Cubies(shows[2])));
+        // The new input: blank stickers, the palette and the solve button; rrr has no moves to step
+        Assert.Equal("000: colors 255,255,255 255,255,255 128,128,128 128,128,128 255,255,255 255,255,255 128,128,128", Host.Line(shows[11], "000"));
+        Assert.NotNull(Host.Line(shows[11], "blue"));
+        Assert.NotNull(Host.Line(shows[11], "solve"));
+        Assert.Null(Host.Line(shows[11], "turns"));
+        Assert.Equal("turns: text \"Turn 1/1\"", Host.Line(shows[13], "turns"));
+        Assert.Contains(shows[14..44], Solved);
+        Assert.StartsWith("scene Menu0", shows[44][0]);
+    }
+
     internal static int[,,] Swap(int[,,] c, int f, int a, int b, int g, int x, int y)
     {
         (c[f, a, b], c[g, x, y]) = (c[g, x, y], c[f, a, b]);

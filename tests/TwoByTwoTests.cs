@@ -78,6 +78,7 @@ public class TwoByTwoTests
     {
         string[] result = shows[^32];
         Assert.Equal("found: text \"Solution found\"", Host.Line(result, "found"));
+        Assert.NotNull(Host.Line(result, "menu"));
         int n = SolverSceneTests.Turns(result);
         Assert.InRange(n, 1, 30);
         Assert.Equal("turns: text \"Turn 1/" + n + "\"", Host.Line(result, "turns"));
