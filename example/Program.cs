@@ -108,6 +108,9 @@ public static class Program
             if (tex && tex.enabled && tex.texture) sb.Append(" texture " + tex.texture.name);
             Renderer r = g.renderer;
             if (r && r.enabled && r.materials.Length > 0) sb.Append(" colors " + string.Join(" ", r.materials.Select(m => Rgb(m.color))));
+            // A material's texture where it is not the plain sticker's (a logo), after its slot
+            for (int i = 0; r && r.enabled && i < r.materials.Length; i++)
+                if (r.materials[i].mainTexture && r.materials[i].mainTexture.name != "Game/texture") sb.Append(" texture " + i + " " + r.materials[i].mainTexture.name);
             AudioSource au = g.audio;
             if (au && au.isPlaying && au.clip) sb.Append(" plays " + au.clip.name + " volume " + au.volume.ToString("0.##") + (au.onGamePad ? " GamePad" : " TV"));
             if (sb.Length > 0) Console.WriteLine(g.name + ":" + sb);

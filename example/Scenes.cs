@@ -39,6 +39,13 @@ public static partial class Scenes
         return c;
     }
 
+    /// <summary>The 2x2's cubie: faces that no sticker's colour is painted on stay black, as the
+    /// game's turns find the logo's cubie by the colours of all its faces.</summary>
+    static void Cubie2(Renderer r)
+    {
+        foreach (Material m in r.Slots(7).materials) m.color = Color.black;
+    }
+
     static GameObject Picture(string name, string texture = null)
     {
         GameObject g = Obj(name);

@@ -9,7 +9,7 @@ public static partial class Scenes
         Common();
         Backdrop();
         GameObject cube = Obj("cube");
-        Add<Renderer>(cube, r => r.Slots(7));
+        Add<Renderer>(cube, Cubie2);
         cube.AsPrefab();
         Add<CreateCubeSolverMI2>(Obj("createCube"), c => c.cube = cube);
         Add<RotateSolverMI2>(Obj("rotateSolver"));

@@ -32,7 +32,7 @@ public static partial class Scenes
         if (two) Add<Time2>(Text("time"));
         else Add<Time3>(Text("time"));
         GameObject cube = Obj("cube");
-        Add<Renderer>(cube, r => r.Slots(7));
+        Add<Renderer>(cube, r => { if (two) Cubie2(r); else r.Slots(7); });
         cube.AsPrefab();
         if (two) Add<CreateCube2>(Obj("createCube"), c => c.cube = cube);
         else Add<CreateCube>(Obj("createCube"), c => c.cube = cube);

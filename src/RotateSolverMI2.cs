@@ -123,15 +123,17 @@ public class RotateSolverMI2 : MonoBehaviour
 
     /// <summary>
     /// One quarter turn ("X" clockwise as seen looking at the face, "Xi" three of them) of
-    /// ColSolver2.color: every sticker of the turning layer moves with its cubie, then the cubies
-    /// are repainted.
+    /// ColSolver2.color: every sticker of the turning layer moves with its cubie, the logo's
+    /// sticker (ColSolver2.posa, posb, posc) too, then the cubies are repainted.
     /// </summary>
     void ChangeColors(string localType)
     {
         int n = "FBLRDU".IndexOf(localType[0]);
+        if (ColSolver2.posa >= 0) Logo().mainTexture = Resources.Load("Game/texture") as Texture2D;
         for (int t = localType.Length == 1 ? 1 : 3; t > 0; t--)
         {
             Color[,,] c = new Color[6, 2, 2];
+            int[] logo = { ColSolver2.posa, ColSolver2.posb, ColSolver2.posc };
             for (int f = 0; f < 6; f++)
                 for (int a = 0; a < 2; a++)
                     for (int b = 0; b < 2; b++)
@@ -151,10 +153,26 @@ public class RotateSolverMI2 : MonoBehaviour
                         if (g < 2) c[g, i, j] = ColSolver2.color[f, a, b];
                         else if (g < 4) c[g, j, k] = ColSolver2.color[f, a, b];
                         else c[g, i, k] = ColSolver2.color[f, a, b];
+                        if (f == ColSolver2.posa && a == ColSolver2.posb && b == ColSolver2.posc) logo = new[] { g, g < 2 || g > 3 ? i : j, g < 2 ? j : k };
                     }
             ColSolver2.color = c;
+            ColSolver2.posa = logo[0]; ColSolver2.posb = logo[1]; ColSolver2.posc = logo[2];
+        }
+        if (ColSolver2.posa >= 0)
+        {
+            // The logo's angle on each sticker [face, posb, posc], as Rotate2 sets it in the game
+            ColSolver2.angle = "302121302310320121300132"[4 * ColSolver2.posa + 2 * ColSolver2.posb + ColSolver2.posc] - '0';
+            Logo().mainTexture = Resources.Load("Game/logo" + ColSolver2.angle) as Texture2D;
         }
         ColSolver2.loadColors();
+    }
+
+    // The logo sticker's material, in the slot CreateCubeSolverMI2 paints its face on
+    static Material Logo()
+    {
+        int f = ColSolver2.posa, b = ColSolver2.posb, c = ColSolver2.posc;
+        string name = f < 2 ? "" + b + c + f : f < 4 ? "" + f % 2 + b + c : "" + b + f % 2 + c;
+        return GameObject.Find(name).renderer.materials[new[] { 3, 5, 2, 4, 6, 0 }[f]];
     }
 
     // Clockwise seen from outside the face n: v -> n(n.v) - n x v

@@ -96,7 +96,8 @@ public class GameTests
         Assert.Null(Host.Line(s[2], "ram"));
         Assert.Contains("\"Moves: 1\"", Host.Line(s[2], "count"));
         Assert.All(Changed(s[0], s[2]), c => Assert.Equal('2', c[1]));
-        Assert.Equal(8, Changed(s[0], s[2]).Length);
+        // The eight around the centre, and the centre: it is white here, and its logo turns
+        Assert.Equal(9, Changed(s[0], s[2]).Length);
     }
 
     [Fact]

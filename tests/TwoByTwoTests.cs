@@ -106,6 +106,21 @@ public class TwoByTwoTests
     }
 
     [Fact]
+    public void LogoOfTheGamesCubeTurnsWithItsCubieAsInTheGame()
+    {
+        using var h = new Host();
+        // The saved game's cube is solved; U, R and B leave its cubie 000 home, so the solver
+        // solves it back to the game's solved cube
+        File.WriteAllText(h.Save, "i\tzamiesaneR2\t1\n");
+        var shows = Host.Shows(h.Run("Menu21", "tap button1; frames 1; show; pad A 0 1; frames 20; pad A 1 1; frames 20; pad A -1 1; frames 20; show; "
+            + "tap pause; tap button1; frames 1; show\n" + Solve + Steps));
+        Assert.Contains("texture 0 Game/logo0", Host.Line(shows[0], "010"));
+        Assert.DoesNotContain("texture", Host.Line(shows[1], "010"));
+        Assert.Equal(Cubies(shows[1]), Cubies(shows[2]));
+        Assert.Contains(shows.TakeLast(30), s => Cubies(s).SequenceEqual(Cubies(shows[0])));
+    }
+
+    [Fact]
     public void CubeWithItsCornersInAnEvenOrderIsAccepted()
     {
         // A half turn leaves the corners in an even order, as the edges of the 3x3 that is solved
