@@ -8,9 +8,6 @@ public class SolveBtn2 : MonoBehaviour
 	//Pause button, hidden while solving (a hidden object is not found by name)
 	GameObject menu;
 	public static int id;
-	public static int turns = 0;
-	public static int turn = 0;
-	public static string[] sekvencia = new string[50];
 	public static int zmena;
 	public static int zmena2;
 	
