@@ -78,6 +78,7 @@ public class TwoByTwoTests
     {
         string[] result = shows[^32];
         Assert.Equal("found: text \"Solution found\"", Host.Line(result, "found"));
+        Assert.NotNull(Host.Line(result, "menu"));
         int n = SolverSceneTests.Turns(result);
         Assert.InRange(n, 1, 30);
         Assert.Equal("turns: text \"Turn 1/" + n + "\"", Host.Line(result, "turns"));
@@ -102,6 +103,21 @@ public class TwoByTwoTests
         Assert.Equal(Cubies(shows[0]), Cubies(shows[1]));
         Assert.Equal("1", h.Prefs()["zamiesaneR2"]);
         SolvedByStepping(shows);
+    }
+
+    [Fact]
+    public void LogoOfTheGamesCubeTurnsWithItsCubieAsInTheGame()
+    {
+        using var h = new Host();
+        // The saved game's cube is solved; U, R and B leave its cubie 000 home, so the solver
+        // solves it back to the game's solved cube
+        File.WriteAllText(h.Save, "i\tzamiesaneR2\t1\n");
+        var shows = Host.Shows(h.Run("Menu21", "tap button1; frames 1; show; pad A 0 1; frames 20; pad A 1 1; frames 20; pad A -1 1; frames 20; show; "
+            + "tap pause; tap button1; frames 1; show\n" + Solve + Steps));
+        Assert.Contains("texture 0 Game/logo0", Host.Line(shows[0], "010"));
+        Assert.DoesNotContain("texture", Host.Line(shows[1], "010"));
+        Assert.Equal(Cubies(shows[1]), Cubies(shows[2]));
+        Assert.Contains(shows.TakeLast(30), s => Cubies(s).SequenceEqual(Cubies(shows[0])));
     }
 
     [Fact]
