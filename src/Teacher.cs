@@ -1020,7 +1020,7 @@ public partial class Teacher : MonoBehaviour {
 					obj[i].SendMessage("StartUp",SendMessageOptions.DontRequireReceiver);
 				}
 				sound.Play(sound.starting_position);
-				// tframe 27 starts the counter-clockwise edge cycle. The cube matches frame 3
+				// tframe 27 starts the clockwise edge cycle. The cube matches frame 3
 				// except for the orange sticker on [2,2,1].
 				tframe=27;
 				timer=6;

@@ -55,7 +55,7 @@ public partial class Teacher : MonoBehaviour {
 		string[] t=new string[]{"", "- - - >", ". F F . R Ui B U >", ". Ri Di R D . Ri Di R D >",
 			". U R Ui Ri Ui Fi U F . Ui Li U L U F Ui Fi >",
 			". F R U Ri Ui Fi . F U R Ui Ri Fi . F R U Ri Ui Fi . R U Ri U R U U Ri >",
-			". Ri F Ri B B R Fi Ri B B R R Ui . F F U L Ri F F Li R U F F . F F Ui L Ri F F Li R Ui F F"}[stage].Split(' ');
+			". Ri F Ri B B R Fi Ri B B R R Ui . F F Ui L Ri F F Li R Ui F F . F F U L Ri F F Li R U F F"}[stage].Split(' ');
 		if(stage==1&&tframe<3){
 			sound.Play(tframe==0?sound.stage01_b:tframe==1?sound.stage01_right:sound.R);
 		}else if(t[tframe]==">"){

@@ -76,6 +76,20 @@ public class TeacherTests
         Assert.StartsWith(solved, Host.Line(s[3], solved.Substring(0, 3)));
     }
 
+    [Theory]
+    [InlineData(3, "F F Ui L Ri F F Li R Ui F F", "120: colors 255,213,0 255,255,255 255,255,255 196,30,58 ")]
+    [InlineData(4, "F F U L Ri F F Li R U F F", "021: colors 255,213,0 255,255,255 0,81,186 ", "122: colors 255,213,0 255,255,255 255,255,255 255,255,255 255,255,255 255,88,0 ")]
+    public void Stage6EdgeSequencePlayedAsItsPicturesAskBringsThePaintedEdgesHome(int page, string moves, params string[] solved)
+    {
+        using var h = new Host();
+        var s = Host.Shows(h.Run("Teacher", "frames 2; tap stage6; " + string.Concat(Enumerable.Repeat("tap rrr; frames 370; ", page)) + Pads(moves) + "show"));
+        string[] row = { "obmp0", "obmp1", "obmp2", "obmp3", "obmp4", "obmp5", "obmp6", "obms0", "obms1", "obms2", "obms3", "obms4" };
+        Assert.Equal(moves, string.Join(" ", row.Select(o => Host.Line(s[0], o)?.Split('/').Last())));
+        Assert.NotNull(Host.Line(s[0], "welldone(Clone)"));
+        Assert.Null(Host.Line(s[0], "wrongmove(Clone)"));
+        foreach (string l in solved) Assert.StartsWith(l, Host.Line(s[0], l.Substring(0, 3)));
+    }
+
     const string ToStage1 = "frames 600; tap more; tap tutorial; frames 2; tap stage1; ";
 
     [Fact]
