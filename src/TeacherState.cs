@@ -27,7 +27,7 @@ public partial class Teacher : MonoBehaviour {
 	bool arrows, lllActive, rrrActive;
 
 	void Start(){
-		stage=0;
+		stage=0;timer=0;touchOn=false;
 		SetFrame(true);
 	}
 

@@ -129,4 +129,17 @@ public class TeacherTests
         Assert.Null(Host.Line(s[0], "wrongmove(Clone)"));
         Assert.Equal("scene Menu1", s[1][0]);
     }
+
+    [Fact]
+    public void ANewVisitAfterLeavingMidStepStartsQuietOnThePicker()
+    {
+        using var h = new Host();
+        string out_ = h.Run("Intro", "frames 600; tap more; tap tutorial; frames 2; tap stage2; tap rrr; frames 60; tap pause; tap button2; frames 2; tap more; tap tutorial; frames 400; show; " +
+            "tap stage1; " + Rrr(9) + "tap pause; tap button2; frames 2; tap more; tap tutorial; frames 2; pad A 0 1; frames 30; show");
+        var s = Host.Shows(out_);
+        Assert.DoesNotContain("error", out_);
+        Assert.NotNull(Host.Line(s[0], "stage1"));
+        Assert.Null(Host.Line(s[0], "ob0"));
+        Assert.Null(Host.Line(s[1], "wrongmove(Clone)"));
+    }
 }
