@@ -37,7 +37,7 @@ public static partial class Scenes
         Touch("back", "Buttons/back");
         GameObject stages = Obj("chosestage");
         for (int i = 1; i <= 6; i++) Touch("stage" + i, "Teacher/stage" + i).transform.parent = stages.transform;
-        Pause("pause", true, m => { });
+        Pause("pause", false, m => { });
         Add<Teacher>(Obj("teacher"), t => {
             foreach (FieldInfo f in typeof(Teacher).GetFields())
                 if (f.FieldType == typeof(GameObject)) f.SetValue(t, GameObject.Find(f.Name));

@@ -32,6 +32,8 @@ public partial class Teacher : MonoBehaviour {
 	}
 
 	void Update(){
+		// Menu hides the arrows on pause; every page of a stage shows both, so they come back on resume.
+		if(stage>0&&!Menu.on){	lll.SetActive(true);rrr.SetActive(true);	}
 		if(stage==0){
 			for(int i=0;i<chosestage.transform.childCount;i++){
 				GameObject s=chosestage.transform.GetChild(i).gameObject;

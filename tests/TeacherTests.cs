@@ -142,4 +142,19 @@ public class TeacherTests
         Assert.Null(Host.Line(s[0], "ob0"));
         Assert.Null(Host.Line(s[1], "wrongmove(Clone)"));
     }
+
+    [Fact]
+    public void ResumeBringsBackThePageArrowsButNoneOnThePicker()
+    {
+        using var h = new Host();
+        var s = Host.Shows(h.Run("Teacher", "frames 2; tap stage1; tap pause; show; tap button0; show; tap rrr; show; tap back; tap pause; tap button0; show"));
+        Assert.NotNull(Host.Line(s[0], "button0"));
+        Assert.Null(Host.Line(s[0], "button1"));
+        Assert.Null(Host.Line(s[0], "rrr"));
+        Assert.NotNull(Host.Line(s[1], "lll"));
+        Assert.Contains("CORNER PIECES", Host.Line(s[2], "text1nadpis"));
+        Assert.NotNull(Host.Line(s[3], "stage1"));
+        Assert.Null(Host.Line(s[3], "lll"));
+        Assert.Null(Host.Line(s[3], "rrr"));
+    }
 }
