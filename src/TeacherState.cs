@@ -27,11 +27,13 @@ public partial class Teacher : MonoBehaviour {
 	bool arrows, lllActive, rrrActive;
 
 	void Start(){
-		stage=0;
+		stage=0;timer=0;touchOn=false;
 		SetFrame(true);
 	}
 
 	void Update(){
+		// Menu hides the arrows on pause; every page of a stage shows both, so they come back on resume.
+		if(stage>0&&!Menu.on){	lll.SetActive(true);rrr.SetActive(true);	}
 		if(stage==0){
 			for(int i=0;i<chosestage.transform.childCount;i++){
 				GameObject s=chosestage.transform.GetChild(i).gameObject;
@@ -55,7 +57,7 @@ public partial class Teacher : MonoBehaviour {
 		string[] t=new string[]{"", "- - - >", ". F F . R Ui B U >", ". Ri Di R D . Ri Di R D >",
 			". U R Ui Ri Ui Fi U F . Ui Li U L U F Ui Fi >",
 			". F R U Ri Ui Fi . F U R Ui Ri Fi . F R U Ri Ui Fi . R U Ri U R U U Ri >",
-			". Ri F Ri B B R Fi Ri B B R R Ui . F F U L Ri F F Li R U F F . F F Ui L Ri F F Li R Ui F F"}[stage].Split(' ');
+			". Ri F Ri B B R Fi Ri B B R R Ui . F F Ui L Ri F F Li R Ui F F . F F U L Ri F F Li R U F F"}[stage].Split(' ');
 		if(stage==1&&tframe<3){
 			sound.Play(tframe==0?sound.stage01_b:tframe==1?sound.stage01_right:sound.R);
 		}else if(t[tframe]==">"){

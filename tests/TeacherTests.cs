@@ -76,6 +76,20 @@ public class TeacherTests
         Assert.StartsWith(solved, Host.Line(s[3], solved.Substring(0, 3)));
     }
 
+    [Theory]
+    [InlineData(3, "F F Ui L Ri F F Li R Ui F F", "120: colors 255,213,0 255,255,255 255,255,255 196,30,58 ")]
+    [InlineData(4, "F F U L Ri F F Li R U F F", "021: colors 255,213,0 255,255,255 0,81,186 ", "122: colors 255,213,0 255,255,255 255,255,255 255,255,255 255,255,255 255,88,0 ")]
+    public void Stage6EdgeSequencePlayedAsItsPicturesAskBringsThePaintedEdgesHome(int page, string moves, params string[] solved)
+    {
+        using var h = new Host();
+        var s = Host.Shows(h.Run("Teacher", "frames 2; tap stage6; " + string.Concat(Enumerable.Repeat("tap rrr; frames 370; ", page)) + Pads(moves) + "show"));
+        string[] row = { "obmp0", "obmp1", "obmp2", "obmp3", "obmp4", "obmp5", "obmp6", "obms0", "obms1", "obms2", "obms3", "obms4" };
+        Assert.Equal(moves, string.Join(" ", row.Select(o => Host.Line(s[0], o)?.Split('/').Last())));
+        Assert.NotNull(Host.Line(s[0], "welldone(Clone)"));
+        Assert.Null(Host.Line(s[0], "wrongmove(Clone)"));
+        foreach (string l in solved) Assert.StartsWith(l, Host.Line(s[0], l.Substring(0, 3)));
+    }
+
     const string ToStage1 = "frames 600; tap more; tap tutorial; frames 2; tap stage1; ";
 
     [Fact]
@@ -114,5 +128,33 @@ public class TeacherTests
         Assert.Null(Host.Line(s[0], "text5"));
         Assert.Null(Host.Line(s[0], "wrongmove(Clone)"));
         Assert.Equal("scene Menu1", s[1][0]);
+    }
+
+    [Fact]
+    public void ANewVisitAfterLeavingMidStepStartsQuietOnThePicker()
+    {
+        using var h = new Host();
+        string out_ = h.Run("Intro", "frames 600; tap more; tap tutorial; frames 2; tap stage2; tap rrr; frames 60; tap pause; tap button2; frames 2; tap more; tap tutorial; frames 400; show; " +
+            "tap stage1; " + Rrr(9) + "tap pause; tap button2; frames 2; tap more; tap tutorial; frames 2; pad A 0 1; frames 30; show");
+        var s = Host.Shows(out_);
+        Assert.DoesNotContain("error", out_);
+        Assert.NotNull(Host.Line(s[0], "stage1"));
+        Assert.Null(Host.Line(s[0], "ob0"));
+        Assert.Null(Host.Line(s[1], "wrongmove(Clone)"));
+    }
+
+    [Fact]
+    public void ResumeBringsBackThePageArrowsButNoneOnThePicker()
+    {
+        using var h = new Host();
+        var s = Host.Shows(h.Run("Teacher", "frames 2; tap stage1; tap pause; show; tap button0; show; tap rrr; show; tap back; tap pause; tap button0; show"));
+        Assert.NotNull(Host.Line(s[0], "button0"));
+        Assert.Null(Host.Line(s[0], "button1"));
+        Assert.Null(Host.Line(s[0], "rrr"));
+        Assert.NotNull(Host.Line(s[1], "lll"));
+        Assert.Contains("CORNER PIECES", Host.Line(s[2], "text1nadpis"));
+        Assert.NotNull(Host.Line(s[3], "stage1"));
+        Assert.Null(Host.Line(s[3], "lll"));
+        Assert.Null(Host.Line(s[3], "rrr"));
     }
 }
