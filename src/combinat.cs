@@ -14,15 +14,15 @@ class Combinat
         if (N < M)
             return 0;
 
-        // Uses C(N,M) = C(N,N-M) so the loop runs fewer steps, e.g. C(10,8) is computed as
-        // C(10,2).
-        if (M > N / 2)
+        // Uses C(N,M) = C(N,N-M) so the loop, which runs N-M steps, runs fewer, e.g. C(10,2) is
+        // computed as C(10,8).
+        if (M < N - M)
             M = N - M; //(Taking advantage of symmetry)
 
         while (_N > M) //counting up
         {
             result *= _N--; //calculating n! / m!
-            // Each step divides exactly, since after k steps result is C(_N,k); the multiply may
+            // Each step divides exactly, since after k steps result is C(N,k); the multiply may
             // still overflow int for large N.
             result /= kFaktor++; //dividing by k! incrementally
         }

@@ -52,8 +52,8 @@ public class sound : MonoBehaviour
 		if(Options.music)
         {
 			AudioSource audio2 = (AudioSource) Instantiate(audio);
-			// The clones survive scene loads and nothing shown here destroys them, so each call
-			// leaves two more objects behind.
+			// The clones survive scene loads; the template's DestroyIfNotPlaying removes each one
+			// when its clip has ended.
 			DontDestroyOnLoad(audio2);
 			WiiUInput.AssignAudioSourceToGamePad(audio2);
 			audio2.clip = audioClip;
