@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 
 
@@ -32,11 +31,6 @@ public class Rotate : MonoBehaviour
 	/// queued, which keeps two layers from being reparented to spin points at once.
 	/// </summary>
 	public static bool tocenie;
-
-	/// <summary>
-	/// Not read or written in this class.
-	/// </summary>
-	static Dictionary<string, int> z;
 
 	void Start ()
 	{
@@ -79,7 +73,7 @@ public class Rotate : MonoBehaviour
 				tocenie = true;
 				// Scramble moves pass false, so they finish in Reset2. That skips the win test and
 				// the move-list update.
-				ChceckRotationType (type, false);
+				CheckRotationType (type, false);
 				type = string.Empty;
 			} else {
 				Control.miesanie = false;
@@ -131,7 +125,7 @@ public class Rotate : MonoBehaviour
 				type = string.Empty;
 				// type is cleared before the turn starts, so a request set during the tween is a
 				// new request and gets dropped by the branch below.
-				ChceckRotationType (tempType, true);
+				CheckRotationType (tempType, true);
 			} else {
 				type = string.Empty;
 			}
@@ -160,9 +154,9 @@ public class Rotate : MonoBehaviour
 				// Each letter maps to three layer turns about one axis. For example "l" is Bi, W
 				// and F, all turning the same way about z.
 				if (tempRotationType == "l") {
-					ChceckRotationType ("Bi", false);
-					ChceckRotationType ("W", false);
-					ChceckRotationType ("F", false);
+					CheckRotationType ("Bi", false);
+					CheckRotationType ("W", false);
+					CheckRotationType ("F", false);
 					// The whole-cube letter is added to the last recorded entry and not stored as
 					// its own move. Whatever replays Control.tahy has to split these suffixes back
 					// out.
@@ -170,37 +164,37 @@ public class Rotate : MonoBehaviour
 						Control.tahy [Control.count - 1] = (string)Control.tahy [Control.count - 1] + "l";
 					}
 				} else if (tempRotationType == "k") {
-					ChceckRotationType ("B", false);
-					ChceckRotationType ("Wi", false);
-					ChceckRotationType ("Fi", false);
+					CheckRotationType ("B", false);
+					CheckRotationType ("Wi", false);
+					CheckRotationType ("Fi", false);
 					if (Control.count > 0 && Control.unredo == false) {
 						Control.tahy [Control.count - 1] = (string)Control.tahy [Control.count - 1] + "k";
 					}
 				} else if (tempRotationType == "f") {
-					ChceckRotationType ("Li", false);
-					ChceckRotationType ("V", false);
-					ChceckRotationType ("R", false);
+					CheckRotationType ("Li", false);
+					CheckRotationType ("V", false);
+					CheckRotationType ("R", false);
 					if (Control.count > 0 && Control.unredo == false) {
 						Control.tahy [Control.count - 1] = (string)Control.tahy [Control.count - 1] + "f";
 					}
 				} else if (tempRotationType == "d") {
-					ChceckRotationType ("L", false);
-					ChceckRotationType ("Vi", false);
-					ChceckRotationType ("Ri", false);
+					CheckRotationType ("L", false);
+					CheckRotationType ("Vi", false);
+					CheckRotationType ("Ri", false);
 					if (Control.count > 0 && Control.unredo == false) {
 						Control.tahy [Control.count - 1] = (string)Control.tahy [Control.count - 1] + "d";
 					}
 				} else if (tempRotationType == "h") {
-					ChceckRotationType ("D", false);
-					ChceckRotationType ("H", false);
-					ChceckRotationType ("Ui", false);
+					CheckRotationType ("D", false);
+					CheckRotationType ("H", false);
+					CheckRotationType ("Ui", false);
 					if (Control.count > 0 && Control.unredo == false) {
 						Control.tahy [Control.count - 1] = (string)Control.tahy [Control.count - 1] + "h";
 					}
 				} else if (tempRotationType == "g") {
-					ChceckRotationType ("Di", false);
-					ChceckRotationType ("Hi", false);
-					ChceckRotationType ("U", false);
+					CheckRotationType ("Di", false);
+					CheckRotationType ("Hi", false);
+					CheckRotationType ("U", false);
 					if (Control.count > 0 && Control.unredo == false) {
 						Control.tahy [Control.count - 1] = (string)Control.tahy [Control.count - 1] + "g";
 					}
@@ -218,7 +212,7 @@ public class Rotate : MonoBehaviour
 	/// turns +270, which ends in the same place as -90. When the tween completes it calls Reset if
 	/// checkforwin is true and Reset2 if it is false, passing localType.
 	/// </summary>
-	void ChceckRotationType (string localType, bool checkforwin)
+	void CheckRotationType (string localType, bool checkforwin)
 	{
 		GameObject spinPoint;
 		string ease = "easeOutQuart";
@@ -226,7 +220,7 @@ public class Rotate : MonoBehaviour
 		float angle;
 
 		// Only the length is tested, so any two-character move counts as an inverse.
-		if ((char)localType.Length == 1) {
+		if (localType.Length == 1) {
 			angle = 90;
 		} else {
 			angle = 270;
@@ -235,14 +229,14 @@ public class Rotate : MonoBehaviour
 		// Scramble turns take 0.125 s, undo or redo and whole-cube turns take 0.15 s, and player
 		// turns take 0.2 s. Scrambling is checked first.
 		if (Control.miesanie == true) {
-			time = (float).125;
+			time = .125f;
 		} else if (Control.unredo == true) {
-			time = (float).15;
+			time = .15f;
 		} else if (tempRotationType != string.Empty) {
-			time = (float).15;
+			time = .15f;
 		}
 
-		switch ((char)localType [0]) {
+		switch (localType [0]) {
 		case 'F':
 			spinPoint = GameObject.Find ("spinPointZ0");
 			for (int x = 0; x<3; x++) {
@@ -250,8 +244,8 @@ public class Rotate : MonoBehaviour
 					// Cubies are found by a three-digit name "xyz" with each digit from 0 to 2, so
 					// every one of the 27 objects has to exist with that name. For example the F
 					// layer is every cubie whose name ends in "0".
-					GameObject newParent = GameObject.Find (x.ToString () + y.ToString () + "0");
-					newParent.transform.parent = spinPoint.transform;
+					GameObject cubie = GameObject.Find (x.ToString () + y.ToString () + "0");
+					cubie.transform.parent = spinPoint.transform;
 				}
 			}
 
@@ -268,8 +262,8 @@ public class Rotate : MonoBehaviour
 			spinPoint = GameObject.Find ("spinPointZ2");
 			for (int x = 0; x<3; x++) {
 				for (int y = 0; y<3; y++) {
-					GameObject newParent = GameObject.Find (x.ToString () + y.ToString () + "2");
-					newParent.transform.parent = spinPoint.transform;
+					GameObject cubie = GameObject.Find (x.ToString () + y.ToString () + "2");
+					cubie.transform.parent = spinPoint.transform;
 				}
 			}
 
@@ -284,8 +278,8 @@ public class Rotate : MonoBehaviour
 			spinPoint = GameObject.Find ("spinPointX0");
 			for (int x = 0; x<3; x++) {
 				for (int y = 0; y<3; y++) {
-					GameObject newParent = GameObject.Find ("0" + x.ToString () + y.ToString ());
-					newParent.transform.parent = spinPoint.transform;
+					GameObject cubie = GameObject.Find ("0" + x.ToString () + y.ToString ());
+					cubie.transform.parent = spinPoint.transform;
 				}
 			}
 
@@ -300,8 +294,8 @@ public class Rotate : MonoBehaviour
 			spinPoint = GameObject.Find ("spinPointX2");
 			for (int x = 0; x<3; x++) {
 				for (int y = 0; y<3; y++) {
-					GameObject newParent = GameObject.Find ("2" + x.ToString () + y.ToString ());
-					newParent.transform.parent = spinPoint.transform;
+					GameObject cubie = GameObject.Find ("2" + x.ToString () + y.ToString ());
+					cubie.transform.parent = spinPoint.transform;
 				}
 			}
 
@@ -316,8 +310,8 @@ public class Rotate : MonoBehaviour
 			spinPoint = GameObject.Find ("spinPointY0");
 			for (int x = 0; x<3; x++) {
 				for (int y = 0; y<3; y++) {
-					GameObject newParent = GameObject.Find (x.ToString () + "0" + y.ToString ());
-					newParent.transform.parent = spinPoint.transform;
+					GameObject cubie = GameObject.Find (x.ToString () + "0" + y.ToString ());
+					cubie.transform.parent = spinPoint.transform;
 				}
 			}
 
@@ -332,8 +326,8 @@ public class Rotate : MonoBehaviour
 			spinPoint = GameObject.Find ("spinPointY2");
 			for (int x = 0; x<3; x++) {
 				for (int y = 0; y<3; y++) {
-					GameObject newParent = GameObject.Find (x.ToString () + "2" + y.ToString ());
-					newParent.transform.parent = spinPoint.transform;
+					GameObject cubie = GameObject.Find (x.ToString () + "2" + y.ToString ());
+					cubie.transform.parent = spinPoint.transform;
 				}
 			}
 
@@ -351,8 +345,8 @@ public class Rotate : MonoBehaviour
 			spinPoint = GameObject.Find ("spinPointVWH");					
 			for (int x = 0; x<3; x++) {
 				for (int y = 0; y<3; y++) {
-					GameObject newParent = GameObject.Find ("1" + x.ToString () + y.ToString ());
-					newParent.transform.parent = spinPoint.transform;
+					GameObject cubie = GameObject.Find ("1" + x.ToString () + y.ToString ());
+					cubie.transform.parent = spinPoint.transform;
 				}
 			}
 
@@ -367,8 +361,8 @@ public class Rotate : MonoBehaviour
 			spinPoint = GameObject.Find ("spinPointVWH");
 			for (int y = 0; y<3; y++) {
 				for (int z = 0; z<3; z++) {
-					GameObject newParent = GameObject.Find (y.ToString () + z.ToString () + "1");
-					newParent.transform.parent = spinPoint.transform;
+					GameObject cubie = GameObject.Find (y.ToString () + z.ToString () + "1");
+					cubie.transform.parent = spinPoint.transform;
 				}
 			}
 
@@ -383,8 +377,8 @@ public class Rotate : MonoBehaviour
 			spinPoint = GameObject.Find ("spinPointVWH");
 			for (int y = 0; y<3; y++) {
 				for (int z = 0; z<3; z++) {
-					GameObject newParent = GameObject.Find (y.ToString () + "1" + z.ToString ());
-					newParent.transform.parent = spinPoint.transform;
+					GameObject cubie = GameObject.Find (y.ToString () + "1" + z.ToString ());
+					cubie.transform.parent = spinPoint.transform;
 				}
 			}
 
@@ -415,7 +409,7 @@ public class Rotate : MonoBehaviour
 	{
 		GameObject spinPoint;
 
-		switch ((char)localType [0]) {
+		switch (localType [0]) {
 		case 'F':
 			spinPoint = GameObject.Find ("spinPointZ0");
 			break;
@@ -494,7 +488,7 @@ public class Rotate : MonoBehaviour
 	void Reset2 (string localType)
 	{
 		GameObject spinPoint;
-		switch ((char)localType [0]) {
+		switch (localType [0]) {
 		case 'F':
 			spinPoint = GameObject.Find ("spinPointZ0");
 			break;
@@ -1634,30 +1628,30 @@ public class Rotate : MonoBehaviour
 		for (int x = 0; x<3; x++) {
 			for (int y = 0; y<3; y++) {
 				for (int z = 0; z<3; z++) {
-					GameObject gameObject = GameObject.Find (x.ToString () + y.ToString () + z.ToString ());
+					GameObject cubie = GameObject.Find (x.ToString () + y.ToString () + z.ToString ());
 
 					if (z == 0) {
-						gameObject.renderer.materials [3].color = Col.color [0, x, y];
+						cubie.renderer.materials [3].color = Col.color [0, x, y];
 					} 
 					
 					if (z == 2) {
-						gameObject.renderer.materials [5].color = Col.color [1, x, y];
+						cubie.renderer.materials [5].color = Col.color [1, x, y];
 					}
 
 					if (x == 0) {
-						gameObject.renderer.materials [2].color = Col.color [2, y, z];
+						cubie.renderer.materials [2].color = Col.color [2, y, z];
 					}
 										
 					if (x == 2) {
-						gameObject.renderer.materials [4].color = Col.color [3, y, z];
+						cubie.renderer.materials [4].color = Col.color [3, y, z];
 					}
 							
 					if (y == 0) {
-						gameObject.renderer.materials [6].color = Col.color [4, x, z];
+						cubie.renderer.materials [6].color = Col.color [4, x, z];
 					}
 					
 					if (y == 2) {
-						gameObject.renderer.materials [0].color = Col.color [5, x, z];
+						cubie.renderer.materials [0].color = Col.color [5, x, z];
 					}
 				}
 			}

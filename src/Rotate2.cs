@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class Rotate2 : MonoBehaviour {
 	public static string type;
@@ -10,8 +9,6 @@ public class Rotate2 : MonoBehaviour {
 	
 	private string tempType;
 	private string tempRotationType;
-    
-    private static Dictionary<string, int> t;
 	
 	void Start(){
 		verticalUp = true;
@@ -45,9 +42,9 @@ public class Rotate2 : MonoBehaviour {
 				}
 				ZvukOtocenia();
 				tocenie = true;
-				// Scramble moves go straight to ChceckRotationType. They skip the move list and
+				// Scramble moves go straight to CheckRotationType. They skip the move list and
 				// the win test.
-				ChceckRotationType(type, false);
+				CheckRotationType(type, false);
 				type = string.Empty;
 			}
 			else{
@@ -97,7 +94,7 @@ public class Rotate2 : MonoBehaviour {
 				ZvukOtocenia();
 				tempType = type;
 				type = string.Empty;
-				ChceckRotationType(tempType, true);
+				CheckRotationType(tempType, true);
 			}
 			else{
 				type = string.Empty;
@@ -122,8 +119,8 @@ public class Rotate2 : MonoBehaviour {
 				lastType = string.Empty;
 				
 				if(tempRotationType == "l"){
-					ChceckRotationType("Bi", false);
-					ChceckRotationType("F", false);
+					CheckRotationType("Bi", false);
+					CheckRotationType("F", false);
 					// With no recorded move yet (count 0), the cube turn is animated but not
 					// stored anywhere.
 					if(Control2.count > 0 && !Control2.unredo){
@@ -131,36 +128,36 @@ public class Rotate2 : MonoBehaviour {
 					}
 				}
 				else if(tempRotationType == "k"){
-					ChceckRotationType("B", false);
-					ChceckRotationType("Fi", false);
+					CheckRotationType("B", false);
+					CheckRotationType("Fi", false);
 					if(Control2.count > 0 && !Control2.unredo){
 						Control2.tahy[Control2.count - 1] = Control2.tahy[Control2.count - 1] + "k";
 					}
 				}
 				else if(tempRotationType == "f"){
-					ChceckRotationType("Li", false);
-					ChceckRotationType("R", false);
+					CheckRotationType("Li", false);
+					CheckRotationType("R", false);
 					if(Control2.count > 0 && !Control2.unredo){
 						Control2.tahy[Control2.count - 1] = Control2.tahy[Control2.count - 1] + "f";
 					}
 				}
 				else if(tempRotationType == "d"){
-					ChceckRotationType("L", false);
-					ChceckRotationType("Ri", false);
+					CheckRotationType("L", false);
+					CheckRotationType("Ri", false);
 					if(Control2.count > 0 && !Control2.unredo){
 						Control2.tahy[Control2.count - 1] = Control2.tahy[Control2.count - 1] + "d";
 					}
 				}
 				else if(tempRotationType == "h"){
-					ChceckRotationType("D", false);
-					ChceckRotationType("Ui", false);
+					CheckRotationType("D", false);
+					CheckRotationType("Ui", false);
 					if(Control2.count > 0 && !Control2.unredo){
 						Control2.tahy[Control2.count - 1] = Control2.tahy[Control2.count - 1] + "h";
 					}
 				}
 				else if(tempRotationType == "g"){
-					ChceckRotationType("Di", false);
-					ChceckRotationType("U", false);
+					CheckRotationType("Di", false);
+					CheckRotationType("U", false);
 					if(Control2.count > 0 && !Control2.unredo){
 						Control2.tahy[Control2.count - 1] = Control2.tahy[Control2.count - 1] + "g";
 					}
@@ -176,7 +173,7 @@ public class Rotate2 : MonoBehaviour {
 	/// Starts the animation for one face turn. The first character picks the face. A longer string
 	/// is taken as the inverse and played as a three-quarter turn: 270 degrees instead of 90.
 	/// </summary>
-	private void ChceckRotationType(string localType, bool checkforwin){
+	private void CheckRotationType(string localType, bool checkforwin){
 		GameObject pivotGameObject;
 		string easetype = "easeOutQuart";
 		float time = 0.2f;

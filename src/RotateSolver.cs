@@ -1,10 +1,7 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 public class RotateSolver : MonoBehaviour
 {
-    static Dictionary<string, int> ab;
-
     public static string type;
     public static bool tocenie;
     public static bool back;
@@ -43,7 +40,7 @@ public class RotateSolver : MonoBehaviour
                 {
                     SolveBtn.zmena2 = 0;
                 }
-                ChceckRotationType(tempType);
+                CheckRotationType(tempType);
             }
         }
 	}
@@ -54,9 +51,9 @@ public class RotateSolver : MonoBehaviour
     /// form is a half turn the other way. Reset is called back with the same string once the tween
     /// ends.
     /// </summary>
-    void ChceckRotationType(string localType)
+    void CheckRotationType(string localType)
     {
-        GameObject va;
+        GameObject spinPoint;
         string ease = "easeOutQuart";
 
         float timeNormal = .75f;
@@ -94,106 +91,106 @@ public class RotateSolver : MonoBehaviour
             case 'F':
                 // Each face pivot takes the nine pieces whose name digit on that axis is fixed. F
                 // uses the third digit 0; B uses the third digit 2.
-                va = GameObject.Find("spinPointZ0");
+                spinPoint = GameObject.Find("spinPointZ0");
 
-                GameObject.Find("000").transform.parent = va.transform;
-                GameObject.Find("010").transform.parent = va.transform;
-                GameObject.Find("020").transform.parent = va.transform;
-                GameObject.Find("100").transform.parent = va.transform;
-                GameObject.Find("110").transform.parent = va.transform;
-                GameObject.Find("120").transform.parent = va.transform;
-                GameObject.Find("200").transform.parent = va.transform;
-                GameObject.Find("210").transform.parent = va.transform;
-                GameObject.Find("220").transform.parent = va.transform;
+                GameObject.Find("000").transform.parent = spinPoint.transform;
+                GameObject.Find("010").transform.parent = spinPoint.transform;
+                GameObject.Find("020").transform.parent = spinPoint.transform;
+                GameObject.Find("100").transform.parent = spinPoint.transform;
+                GameObject.Find("110").transform.parent = spinPoint.transform;
+                GameObject.Find("120").transform.parent = spinPoint.transform;
+                GameObject.Find("200").transform.parent = spinPoint.transform;
+                GameObject.Find("210").transform.parent = spinPoint.transform;
+                GameObject.Find("220").transform.parent = spinPoint.transform;
 
                 // oncompletetarget is this object, so Reset runs here with localType and can
                 // repaint and release the pieces.
-                iTween.RotateTo(va, iTween.Hash("z", -angle, "delay", delay, "time", timeNormal, "easetype", ease, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));//znak je vynasobeny -1 len kvoli spravnej rotacii
+                iTween.RotateTo(spinPoint, iTween.Hash("z", -angle, "delay", delay, "time", timeNormal, "easetype", ease, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));//znak je vynasobeny -1 len kvoli spravnej rotacii
 
                 break;
 
             case 'B':
-                va = GameObject.Find("spinPointZ2");
+                spinPoint = GameObject.Find("spinPointZ2");
 
-                GameObject.Find("002").transform.parent = va.transform;
-                GameObject.Find("012").transform.parent = va.transform;
-                GameObject.Find("022").transform.parent = va.transform;
-                GameObject.Find("102").transform.parent = va.transform;
-                GameObject.Find("112").transform.parent = va.transform;
-                GameObject.Find("122").transform.parent = va.transform;
-                GameObject.Find("202").transform.parent = va.transform;
-                GameObject.Find("212").transform.parent = va.transform;
-                GameObject.Find("222").transform.parent = va.transform;
+                GameObject.Find("002").transform.parent = spinPoint.transform;
+                GameObject.Find("012").transform.parent = spinPoint.transform;
+                GameObject.Find("022").transform.parent = spinPoint.transform;
+                GameObject.Find("102").transform.parent = spinPoint.transform;
+                GameObject.Find("112").transform.parent = spinPoint.transform;
+                GameObject.Find("122").transform.parent = spinPoint.transform;
+                GameObject.Find("202").transform.parent = spinPoint.transform;
+                GameObject.Find("212").transform.parent = spinPoint.transform;
+                GameObject.Find("222").transform.parent = spinPoint.transform;
 
-                iTween.RotateTo(va, iTween.Hash("z", angle, "delay", delay, "time", timeNormal, "easetype", ease, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
+                iTween.RotateTo(spinPoint, iTween.Hash("z", angle, "delay", delay, "time", timeNormal, "easetype", ease, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
 
                 break;
 
             case 'L':
                 // L and R use the first digit (0 and 2). D and U use the second digit (0 and 2).
-                va = GameObject.Find("spinPointX0");
+                spinPoint = GameObject.Find("spinPointX0");
 
-                GameObject.Find("000").transform.parent = va.transform;
-                GameObject.Find("001").transform.parent = va.transform;
-                GameObject.Find("002").transform.parent = va.transform;
-                GameObject.Find("010").transform.parent = va.transform;
-                GameObject.Find("011").transform.parent = va.transform;
-                GameObject.Find("012").transform.parent = va.transform;
-                GameObject.Find("020").transform.parent = va.transform;
-                GameObject.Find("021").transform.parent = va.transform;
-                GameObject.Find("022").transform.parent = va.transform;
+                GameObject.Find("000").transform.parent = spinPoint.transform;
+                GameObject.Find("001").transform.parent = spinPoint.transform;
+                GameObject.Find("002").transform.parent = spinPoint.transform;
+                GameObject.Find("010").transform.parent = spinPoint.transform;
+                GameObject.Find("011").transform.parent = spinPoint.transform;
+                GameObject.Find("012").transform.parent = spinPoint.transform;
+                GameObject.Find("020").transform.parent = spinPoint.transform;
+                GameObject.Find("021").transform.parent = spinPoint.transform;
+                GameObject.Find("022").transform.parent = spinPoint.transform;
 
-                iTween.RotateTo(va, iTween.Hash("x", -angle, "delay", delay, "time", timeNormal, "easetype", ease, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));//znak je vynasobeny -1 len kvoli spravnej rotacii
+                iTween.RotateTo(spinPoint, iTween.Hash("x", -angle, "delay", delay, "time", timeNormal, "easetype", ease, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));//znak je vynasobeny -1 len kvoli spravnej rotacii
 
                 break;
 
             case 'R':
-                va = GameObject.Find("spinPointX2");
+                spinPoint = GameObject.Find("spinPointX2");
 
-                GameObject.Find("200").transform.parent = va.transform;
-                GameObject.Find("201").transform.parent = va.transform;
-                GameObject.Find("202").transform.parent = va.transform;
-                GameObject.Find("210").transform.parent = va.transform;
-                GameObject.Find("211").transform.parent = va.transform;
-                GameObject.Find("212").transform.parent = va.transform;
-                GameObject.Find("220").transform.parent = va.transform;
-                GameObject.Find("221").transform.parent = va.transform;
-                GameObject.Find("222").transform.parent = va.transform;
+                GameObject.Find("200").transform.parent = spinPoint.transform;
+                GameObject.Find("201").transform.parent = spinPoint.transform;
+                GameObject.Find("202").transform.parent = spinPoint.transform;
+                GameObject.Find("210").transform.parent = spinPoint.transform;
+                GameObject.Find("211").transform.parent = spinPoint.transform;
+                GameObject.Find("212").transform.parent = spinPoint.transform;
+                GameObject.Find("220").transform.parent = spinPoint.transform;
+                GameObject.Find("221").transform.parent = spinPoint.transform;
+                GameObject.Find("222").transform.parent = spinPoint.transform;
 
-                iTween.RotateTo(va, iTween.Hash("x", angle, "delay", delay, "time", timeNormal, "easetype", ease, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
+                iTween.RotateTo(spinPoint, iTween.Hash("x", angle, "delay", delay, "time", timeNormal, "easetype", ease, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
                 break;
 
             case 'D':
-                va = GameObject.Find("spinPointY0");
+                spinPoint = GameObject.Find("spinPointY0");
 
-                GameObject.Find("000").transform.parent = va.transform;
-                GameObject.Find("001").transform.parent = va.transform;
-                GameObject.Find("002").transform.parent = va.transform;
-                GameObject.Find("100").transform.parent = va.transform;
-                GameObject.Find("101").transform.parent = va.transform;
-                GameObject.Find("102").transform.parent = va.transform;
-                GameObject.Find("200").transform.parent = va.transform;
-                GameObject.Find("201").transform.parent = va.transform;
-                GameObject.Find("202").transform.parent = va.transform;
+                GameObject.Find("000").transform.parent = spinPoint.transform;
+                GameObject.Find("001").transform.parent = spinPoint.transform;
+                GameObject.Find("002").transform.parent = spinPoint.transform;
+                GameObject.Find("100").transform.parent = spinPoint.transform;
+                GameObject.Find("101").transform.parent = spinPoint.transform;
+                GameObject.Find("102").transform.parent = spinPoint.transform;
+                GameObject.Find("200").transform.parent = spinPoint.transform;
+                GameObject.Find("201").transform.parent = spinPoint.transform;
+                GameObject.Find("202").transform.parent = spinPoint.transform;
 
-                iTween.RotateTo(va, iTween.Hash("y", -angle, "delay", delay, "time", timeNormal, "easetype", ease, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));//znak je vynasobeny -1 len kvoli spravnej rotacii
+                iTween.RotateTo(spinPoint, iTween.Hash("y", -angle, "delay", delay, "time", timeNormal, "easetype", ease, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));//znak je vynasobeny -1 len kvoli spravnej rotacii
 
                 break;
 
             case 'U':
-                va = GameObject.Find("spinPointY2");
+                spinPoint = GameObject.Find("spinPointY2");
 
-                GameObject.Find("020").transform.parent = va.transform;
-                GameObject.Find("021").transform.parent = va.transform;
-                GameObject.Find("022").transform.parent = va.transform;
-                GameObject.Find("120").transform.parent = va.transform;
-                GameObject.Find("121").transform.parent = va.transform;
-                GameObject.Find("122").transform.parent = va.transform;
-                GameObject.Find("220").transform.parent = va.transform;
-                GameObject.Find("221").transform.parent = va.transform;
-                GameObject.Find("222").transform.parent = va.transform;
+                GameObject.Find("020").transform.parent = spinPoint.transform;
+                GameObject.Find("021").transform.parent = spinPoint.transform;
+                GameObject.Find("022").transform.parent = spinPoint.transform;
+                GameObject.Find("120").transform.parent = spinPoint.transform;
+                GameObject.Find("121").transform.parent = spinPoint.transform;
+                GameObject.Find("122").transform.parent = spinPoint.transform;
+                GameObject.Find("220").transform.parent = spinPoint.transform;
+                GameObject.Find("221").transform.parent = spinPoint.transform;
+                GameObject.Find("222").transform.parent = spinPoint.transform;
 
-                iTween.RotateTo(va, iTween.Hash("y", angle, "delay", delay, "time", timeNormal, "easetype", ease, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
+                iTween.RotateTo(spinPoint, iTween.Hash("y", angle, "delay", delay, "time", timeNormal, "easetype", ease, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
                 break;
 
             default:
@@ -204,41 +201,41 @@ public class RotateSolver : MonoBehaviour
 
     void Reset(string localType)
     {
-        GameObject va;
+        GameObject spinPoint;
 
         switch (localType[0])
         {
             case 'F':
-                va = GameObject.Find("spinPointZ0");
+                spinPoint = GameObject.Find("spinPointZ0");
                 break;
             case 'B':
-                va = GameObject.Find("spinPointZ2");
+                spinPoint = GameObject.Find("spinPointZ2");
                 break;
             case 'L':
-                va = GameObject.Find("spinPointX0");
+                spinPoint = GameObject.Find("spinPointX0");
                 break;
             case 'R':
-                va = GameObject.Find("spinPointX2");
+                spinPoint = GameObject.Find("spinPointX2");
                 break;
             case 'D':
-                va = GameObject.Find("spinPointY0");
+                spinPoint = GameObject.Find("spinPointY0");
                 break;
             case 'U':
-                va = GameObject.Find("spinPointY2");
+                spinPoint = GameObject.Find("spinPointY2");
                 break;
             default:
-                va = new GameObject();
+                spinPoint = new GameObject();
                 break;
         }
 
         // The pivot is zeroed while the nine pieces are still its children, so they snap back to
         // their home poses. The turn then lives only in the colour array and the repaint below,
         // and names like "000" keep meaning the same position on the next move.
-        va.transform.eulerAngles = Vector3.zero;
+        spinPoint.transform.eulerAngles = Vector3.zero;
 
         // Detach only after zeroing; detaching first would leave the pieces turned and the next
         // move's GameObject.Find by position name would pick the wrong pieces.
-        va.transform.DetachChildren();
+        spinPoint.transform.DetachChildren();
 
         // Half turns ("X2" and the three-letter form) both repaint as two quarter turns of the
         // bare letter. The colour result is the same whichever way the half turn spun, so "R2" and
@@ -313,7 +310,7 @@ public class RotateSolver : MonoBehaviour
                 }
                 else
                 {
-                    // Setting back before the inverse is started makes ChceckRotationType use the
+                    // Setting back before the inverse is started makes CheckRotationType use the
                     // short 0.25 s time for the undo.
                     back = true;
 
@@ -345,7 +342,7 @@ public class RotateSolver : MonoBehaviour
         // Holds the values that would be overwritten before they are read. Slots 0 to 2 hold one
         // neighbouring strip of three; slots 3 and 4 hold two stickers of the turning face's own
         // ring.
-        Color[] bb = new Color[5];
+        Color[] tempColors = new Color[5];
 
         // Each case cycles the four neighbouring strips, then moves the eight outer stickers of
         // the turned face two places around their ring. Some strips are copied in reverse where
@@ -353,12 +350,12 @@ public class RotateSolver : MonoBehaviour
         switch (localType)
         {
             case "F":
-                bb[0] = ColSolver.color[5, 0, 0];
-                bb[1] = ColSolver.color[5, 1, 0];
-                bb[2] = ColSolver.color[5, 2, 0];
+                tempColors[0] = ColSolver.color[5, 0, 0];
+                tempColors[1] = ColSolver.color[5, 1, 0];
+                tempColors[2] = ColSolver.color[5, 2, 0];
 
-                bb[3] = ColSolver.color[0, 1, 2];
-                bb[4] = ColSolver.color[0, 2, 2];
+                tempColors[3] = ColSolver.color[0, 1, 2];
+                tempColors[4] = ColSolver.color[0, 2, 2];
 
                 ColSolver.color[5, 0, 0] = ColSolver.color[2, 0, 0];
                 ColSolver.color[5, 1, 0] = ColSolver.color[2, 1, 0];
@@ -372,9 +369,9 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[4, 1, 0] = ColSolver.color[3, 1, 0];
                 ColSolver.color[4, 0, 0] = ColSolver.color[3, 0, 0];
 
-                ColSolver.color[3, 2, 0] = bb[0];
-                ColSolver.color[3, 1, 0] = bb[1];
-                ColSolver.color[3, 0, 0] = bb[2];
+                ColSolver.color[3, 2, 0] = tempColors[0];
+                ColSolver.color[3, 1, 0] = tempColors[1];
+                ColSolver.color[3, 0, 0] = tempColors[2];
 
                 // The ring moves in a chain, each line reading the cell the next line overwrites.
                 // Reordering these lines would copy a value that has already been replaced.
@@ -386,8 +383,8 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[0, 0, 0] = ColSolver.color[0, 2, 0];
                 ColSolver.color[0, 1, 0] = ColSolver.color[0, 2, 1];
 
-                ColSolver.color[0, 2, 0] = bb[4];
-                ColSolver.color[0, 2, 1] = bb[3];
+                ColSolver.color[0, 2, 0] = tempColors[4];
+                ColSolver.color[0, 2, 1] = tempColors[3];
 
                 // Only when the turned face's centre is white does the logo on that centre turn.
                 // angle wraps within 0 to 3, so after 3 a further step gives 0.
@@ -405,12 +402,12 @@ public class RotateSolver : MonoBehaviour
                 break;
 
             case "Fi":
-                bb[0] = ColSolver.color[5, 0, 0];
-                bb[1] = ColSolver.color[5, 1, 0];
-                bb[2] = ColSolver.color[5, 2, 0];
+                tempColors[0] = ColSolver.color[5, 0, 0];
+                tempColors[1] = ColSolver.color[5, 1, 0];
+                tempColors[2] = ColSolver.color[5, 2, 0];
 
-                bb[3] = ColSolver.color[0, 0, 2];
-                bb[4] = ColSolver.color[0, 1, 2];
+                tempColors[3] = ColSolver.color[0, 0, 2];
+                tempColors[4] = ColSolver.color[0, 1, 2];
 
                 ColSolver.color[5, 0, 0] = ColSolver.color[3, 2, 0];
                 ColSolver.color[5, 1, 0] = ColSolver.color[3, 1, 0];
@@ -424,9 +421,9 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[4, 1, 0] = ColSolver.color[2, 1, 0];
                 ColSolver.color[4, 0, 0] = ColSolver.color[2, 2, 0];
 
-                ColSolver.color[2, 0, 0] = bb[0];
-                ColSolver.color[2, 1, 0] = bb[1];
-                ColSolver.color[2, 2, 0] = bb[2];
+                ColSolver.color[2, 0, 0] = tempColors[0];
+                ColSolver.color[2, 1, 0] = tempColors[1];
+                ColSolver.color[2, 2, 0] = tempColors[2];
 
                 ColSolver.color[0, 0, 2] = ColSolver.color[0, 2, 2];
                 ColSolver.color[0, 1, 2] = ColSolver.color[0, 2, 1];
@@ -436,8 +433,8 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[0, 2, 0] = ColSolver.color[0, 0, 0];
                 ColSolver.color[0, 1, 0] = ColSolver.color[0, 0, 1];
 
-                ColSolver.color[0, 0, 0] = bb[3];
-                ColSolver.color[0, 0, 1] = bb[4];
+                ColSolver.color[0, 0, 0] = tempColors[3];
+                ColSolver.color[0, 0, 1] = tempColors[4];
 
                 // The inverse turn steps the logo back, wrapping -1 to 3.
                 if (ColSolver.color[0, 1, 1] == Col.white)
@@ -451,12 +448,12 @@ public class RotateSolver : MonoBehaviour
                 break;
 
             case "B":
-                bb[0] = ColSolver.color[5, 2, 2];
-                bb[1] = ColSolver.color[5, 1, 2];
-                bb[2] = ColSolver.color[5, 0, 2];
+                tempColors[0] = ColSolver.color[5, 2, 2];
+                tempColors[1] = ColSolver.color[5, 1, 2];
+                tempColors[2] = ColSolver.color[5, 0, 2];
 
-                bb[3] = ColSolver.color[1, 1, 2];
-                bb[4] = ColSolver.color[1, 0, 2];
+                tempColors[3] = ColSolver.color[1, 1, 2];
+                tempColors[4] = ColSolver.color[1, 0, 2];
 
                 ColSolver.color[5, 0, 2] = ColSolver.color[3, 2, 2];
                 ColSolver.color[5, 1, 2] = ColSolver.color[3, 1, 2];
@@ -470,9 +467,9 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[4, 1, 2] = ColSolver.color[2, 1, 2];
                 ColSolver.color[4, 0, 2] = ColSolver.color[2, 2, 2];
 
-                ColSolver.color[2, 0, 2] = bb[2];
-                ColSolver.color[2, 1, 2] = bb[1];
-                ColSolver.color[2, 2, 2] = bb[0];
+                ColSolver.color[2, 0, 2] = tempColors[2];
+                ColSolver.color[2, 1, 2] = tempColors[1];
+                ColSolver.color[2, 2, 2] = tempColors[0];
 
                 ColSolver.color[1, 0, 2] = ColSolver.color[1, 2, 2];
                 ColSolver.color[1, 1, 2] = ColSolver.color[1, 2, 1];
@@ -482,8 +479,8 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[1, 2, 0] = ColSolver.color[1, 0, 0];
                 ColSolver.color[1, 1, 0] = ColSolver.color[1, 0, 1];
 
-                ColSolver.color[1, 0, 0] = bb[4];
-                ColSolver.color[1, 0, 1] = bb[3];
+                ColSolver.color[1, 0, 0] = tempColors[4];
+                ColSolver.color[1, 0, 1] = tempColors[3];
 
 
                 // B checks face 1's centre and repaints piece "112", slot 5.
@@ -498,12 +495,12 @@ public class RotateSolver : MonoBehaviour
                 break;
 
             case "Bi":
-                bb[0] = ColSolver.color[5, 2, 2];
-                bb[1] = ColSolver.color[5, 1, 2];
-                bb[2] = ColSolver.color[5, 0, 2];
+                tempColors[0] = ColSolver.color[5, 2, 2];
+                tempColors[1] = ColSolver.color[5, 1, 2];
+                tempColors[2] = ColSolver.color[5, 0, 2];
 
-                bb[3] = ColSolver.color[1, 1, 2];
-                bb[4] = ColSolver.color[1, 2, 2];
+                tempColors[3] = ColSolver.color[1, 1, 2];
+                tempColors[4] = ColSolver.color[1, 2, 2];
 
                 ColSolver.color[5, 0, 2] = ColSolver.color[2, 0, 2];
                 ColSolver.color[5, 1, 2] = ColSolver.color[2, 1, 2];
@@ -517,9 +514,9 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[4, 1, 2] = ColSolver.color[3, 1, 2];
                 ColSolver.color[4, 0, 2] = ColSolver.color[3, 0, 2];
 
-                ColSolver.color[3, 2, 2] = bb[2];
-                ColSolver.color[3, 1, 2] = bb[1];
-                ColSolver.color[3, 0, 2] = bb[0];
+                ColSolver.color[3, 2, 2] = tempColors[2];
+                ColSolver.color[3, 1, 2] = tempColors[1];
+                ColSolver.color[3, 0, 2] = tempColors[0];
 
                 ColSolver.color[1, 2, 2] = ColSolver.color[1, 0, 2];
                 ColSolver.color[1, 1, 2] = ColSolver.color[1, 0, 1];
@@ -529,8 +526,8 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[1, 0, 0] = ColSolver.color[1, 2, 0];
                 ColSolver.color[1, 1, 0] = ColSolver.color[1, 2, 1];
 
-                ColSolver.color[1, 2, 0] = bb[4];
-                ColSolver.color[1, 2, 1] = bb[3];
+                ColSolver.color[1, 2, 0] = tempColors[4];
+                ColSolver.color[1, 2, 1] = tempColors[3];
 
 
                 if (ColSolver.color[1, 1, 1] == Col.white)
@@ -544,12 +541,12 @@ public class RotateSolver : MonoBehaviour
                 break;
 
             case "L":
-                bb[0] = ColSolver.color[5, 0, 2];
-                bb[1] = ColSolver.color[5, 0, 1];
-                bb[2] = ColSolver.color[5, 0, 0];
+                tempColors[0] = ColSolver.color[5, 0, 2];
+                tempColors[1] = ColSolver.color[5, 0, 1];
+                tempColors[2] = ColSolver.color[5, 0, 0];
 
-                bb[3] = ColSolver.color[2, 2, 0];
-                bb[4] = ColSolver.color[2, 2, 1];
+                tempColors[3] = ColSolver.color[2, 2, 0];
+                tempColors[4] = ColSolver.color[2, 2, 1];
 
                 ColSolver.color[5, 0, 0] = ColSolver.color[1, 0, 2];
                 ColSolver.color[5, 0, 1] = ColSolver.color[1, 0, 1];
@@ -563,9 +560,9 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[4, 0, 1] = ColSolver.color[0, 0, 1];
                 ColSolver.color[4, 0, 0] = ColSolver.color[0, 0, 2];
 
-                ColSolver.color[0, 0, 0] = bb[2];
-                ColSolver.color[0, 0, 1] = bb[1];
-                ColSolver.color[0, 0, 2] = bb[0];
+                ColSolver.color[0, 0, 0] = tempColors[2];
+                ColSolver.color[0, 0, 1] = tempColors[1];
+                ColSolver.color[0, 0, 2] = tempColors[0];
 
                 ColSolver.color[2, 2, 0] = ColSolver.color[2, 2, 2];
                 ColSolver.color[2, 2, 1] = ColSolver.color[2, 1, 2];
@@ -575,8 +572,8 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[2, 0, 2] = ColSolver.color[2, 0, 0];
                 ColSolver.color[2, 0, 1] = ColSolver.color[2, 1, 0];
 
-                ColSolver.color[2, 0, 0] = bb[3];
-                ColSolver.color[2, 1, 0] = bb[4];
+                ColSolver.color[2, 0, 0] = tempColors[3];
+                ColSolver.color[2, 1, 0] = tempColors[4];
 
 
                 // L checks face 2's centre and repaints piece "011", slot 2.
@@ -591,12 +588,12 @@ public class RotateSolver : MonoBehaviour
                 break;
 
             case "Li":
-                bb[0] = ColSolver.color[5, 0, 2];
-                bb[1] = ColSolver.color[5, 0, 1];
-                bb[2] = ColSolver.color[5, 0, 0];
+                tempColors[0] = ColSolver.color[5, 0, 2];
+                tempColors[1] = ColSolver.color[5, 0, 1];
+                tempColors[2] = ColSolver.color[5, 0, 0];
 
-                bb[3] = ColSolver.color[2, 2, 2];
-                bb[4] = ColSolver.color[2, 2, 1];
+                tempColors[3] = ColSolver.color[2, 2, 2];
+                tempColors[4] = ColSolver.color[2, 2, 1];
 
                 ColSolver.color[5, 0, 0] = ColSolver.color[0, 0, 0];
                 ColSolver.color[5, 0, 1] = ColSolver.color[0, 0, 1];
@@ -610,9 +607,9 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[4, 0, 1] = ColSolver.color[1, 0, 1];
                 ColSolver.color[4, 0, 0] = ColSolver.color[1, 0, 0];
 
-                ColSolver.color[1, 0, 2] = bb[2];
-                ColSolver.color[1, 0, 1] = bb[1];
-                ColSolver.color[1, 0, 0] = bb[0];
+                ColSolver.color[1, 0, 2] = tempColors[2];
+                ColSolver.color[1, 0, 1] = tempColors[1];
+                ColSolver.color[1, 0, 0] = tempColors[0];
 
                 ColSolver.color[2, 2, 2] = ColSolver.color[2, 2, 0];
                 ColSolver.color[2, 2, 1] = ColSolver.color[2, 1, 0];
@@ -622,8 +619,8 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[2, 0, 0] = ColSolver.color[2, 0, 2];
                 ColSolver.color[2, 0, 1] = ColSolver.color[2, 1, 2];
 
-                ColSolver.color[2, 0, 2] = bb[3];
-                ColSolver.color[2, 1, 2] = bb[4];
+                ColSolver.color[2, 0, 2] = tempColors[3];
+                ColSolver.color[2, 1, 2] = tempColors[4];
 
 
                 if (ColSolver.color[2, 1, 1] == Col.white)
@@ -637,12 +634,12 @@ public class RotateSolver : MonoBehaviour
                 break;
 
             case "R":
-                bb[0] = ColSolver.color[5, 2, 2];
-                bb[1] = ColSolver.color[5, 2, 1];
-                bb[2] = ColSolver.color[5, 2, 0];
+                tempColors[0] = ColSolver.color[5, 2, 2];
+                tempColors[1] = ColSolver.color[5, 2, 1];
+                tempColors[2] = ColSolver.color[5, 2, 0];
 
-                bb[3] = ColSolver.color[3, 2, 2];
-                bb[4] = ColSolver.color[3, 2, 1];
+                tempColors[3] = ColSolver.color[3, 2, 2];
+                tempColors[4] = ColSolver.color[3, 2, 1];
 
                 ColSolver.color[5, 2, 2] = ColSolver.color[0, 2, 2];
                 ColSolver.color[5, 2, 1] = ColSolver.color[0, 2, 1];
@@ -656,9 +653,9 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[4, 2, 1] = ColSolver.color[1, 2, 1];
                 ColSolver.color[4, 2, 2] = ColSolver.color[1, 2, 2];
 
-                ColSolver.color[1, 2, 0] = bb[0];
-                ColSolver.color[1, 2, 1] = bb[1];
-                ColSolver.color[1, 2, 2] = bb[2];
+                ColSolver.color[1, 2, 0] = tempColors[0];
+                ColSolver.color[1, 2, 1] = tempColors[1];
+                ColSolver.color[1, 2, 2] = tempColors[2];
 
                 ColSolver.color[3, 2, 2] = ColSolver.color[3, 2, 0];
                 ColSolver.color[3, 2, 1] = ColSolver.color[3, 1, 0];
@@ -668,8 +665,8 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[3, 0, 0] = ColSolver.color[3, 0, 2];
                 ColSolver.color[3, 0, 1] = ColSolver.color[3, 1, 2];
 
-                ColSolver.color[3, 0, 2] = bb[3];
-                ColSolver.color[3, 1, 2] = bb[4];
+                ColSolver.color[3, 0, 2] = tempColors[3];
+                ColSolver.color[3, 1, 2] = tempColors[4];
 
 
                 // R checks face 3's centre and repaints piece "211", slot 4.
@@ -684,12 +681,12 @@ public class RotateSolver : MonoBehaviour
                 break;
 
             case "Ri":
-                bb[0] = ColSolver.color[5, 2, 2];
-                bb[1] = ColSolver.color[5, 2, 1];
-                bb[2] = ColSolver.color[5, 2, 0];
+                tempColors[0] = ColSolver.color[5, 2, 2];
+                tempColors[1] = ColSolver.color[5, 2, 1];
+                tempColors[2] = ColSolver.color[5, 2, 0];
 
-                bb[3] = ColSolver.color[3, 2, 0];
-                bb[4] = ColSolver.color[3, 2, 1];
+                tempColors[3] = ColSolver.color[3, 2, 0];
+                tempColors[4] = ColSolver.color[3, 2, 1];
 
                 ColSolver.color[5, 2, 2] = ColSolver.color[1, 2, 0];
                 ColSolver.color[5, 2, 1] = ColSolver.color[1, 2, 1];
@@ -703,9 +700,9 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[4, 2, 1] = ColSolver.color[0, 2, 1];
                 ColSolver.color[4, 2, 2] = ColSolver.color[0, 2, 0];
 
-                ColSolver.color[0, 2, 2] = bb[0];
-                ColSolver.color[0, 2, 1] = bb[1];
-                ColSolver.color[0, 2, 0] = bb[2];
+                ColSolver.color[0, 2, 2] = tempColors[0];
+                ColSolver.color[0, 2, 1] = tempColors[1];
+                ColSolver.color[0, 2, 0] = tempColors[2];
 
                 ColSolver.color[3, 2, 0] = ColSolver.color[3, 2, 2];
                 ColSolver.color[3, 2, 1] = ColSolver.color[3, 1, 2];
@@ -715,8 +712,8 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[3, 0, 2] = ColSolver.color[3, 0, 0];
                 ColSolver.color[3, 0, 1] = ColSolver.color[3, 1, 0];
 
-                ColSolver.color[3, 0, 0] = bb[3];
-                ColSolver.color[3, 1, 0] = bb[4];
+                ColSolver.color[3, 0, 0] = tempColors[3];
+                ColSolver.color[3, 1, 0] = tempColors[4];
 
                 if (ColSolver.color[3, 1, 1] == Col.white)
                 {
@@ -729,12 +726,12 @@ public class RotateSolver : MonoBehaviour
                 break;
 
             case "D":
-                bb[0] = ColSolver.color[0, 2, 0];
-                bb[1] = ColSolver.color[0, 1, 0];
-                bb[2] = ColSolver.color[0, 0, 0];
+                tempColors[0] = ColSolver.color[0, 2, 0];
+                tempColors[1] = ColSolver.color[0, 1, 0];
+                tempColors[2] = ColSolver.color[0, 0, 0];
 
-                bb[3] = ColSolver.color[4, 2, 0];
-                bb[4] = ColSolver.color[4, 1, 0];
+                tempColors[3] = ColSolver.color[4, 2, 0];
+                tempColors[4] = ColSolver.color[4, 1, 0];
 
                 ColSolver.color[0, 2, 0] = ColSolver.color[2, 0, 0];
                 ColSolver.color[0, 1, 0] = ColSolver.color[2, 0, 1];
@@ -748,9 +745,9 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[1, 1, 0] = ColSolver.color[3, 0, 1];
                 ColSolver.color[1, 2, 0] = ColSolver.color[3, 0, 0];
 
-                ColSolver.color[3, 0, 2] = bb[0];
-                ColSolver.color[3, 0, 1] = bb[1];
-                ColSolver.color[3, 0, 0] = bb[2];
+                ColSolver.color[3, 0, 2] = tempColors[0];
+                ColSolver.color[3, 0, 1] = tempColors[1];
+                ColSolver.color[3, 0, 0] = tempColors[2];
 
                 ColSolver.color[4, 2, 0] = ColSolver.color[4, 0, 0];
                 ColSolver.color[4, 1, 0] = ColSolver.color[4, 0, 1];
@@ -760,8 +757,8 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[4, 0, 2] = ColSolver.color[4, 2, 2];
                 ColSolver.color[4, 1, 2] = ColSolver.color[4, 2, 1];
 
-                ColSolver.color[4, 2, 2] = bb[3];
-                ColSolver.color[4, 2, 1] = bb[4];
+                ColSolver.color[4, 2, 2] = tempColors[3];
+                ColSolver.color[4, 2, 1] = tempColors[4];
 
 
                 // D checks face 4's centre and repaints piece "101", slot 6.
@@ -776,12 +773,12 @@ public class RotateSolver : MonoBehaviour
                 break;
 
             case "Di":
-                bb[0] = ColSolver.color[0, 2, 0];
-                bb[1] = ColSolver.color[0, 1, 0];
-                bb[2] = ColSolver.color[0, 0, 0];
+                tempColors[0] = ColSolver.color[0, 2, 0];
+                tempColors[1] = ColSolver.color[0, 1, 0];
+                tempColors[2] = ColSolver.color[0, 0, 0];
 
-                bb[3] = ColSolver.color[4, 0, 0];
-                bb[4] = ColSolver.color[4, 1, 0];
+                tempColors[3] = ColSolver.color[4, 0, 0];
+                tempColors[4] = ColSolver.color[4, 1, 0];
 
                 ColSolver.color[0, 2, 0] = ColSolver.color[3, 0, 2];
                 ColSolver.color[0, 1, 0] = ColSolver.color[3, 0, 1];
@@ -795,9 +792,9 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[1, 1, 0] = ColSolver.color[2, 0, 1];
                 ColSolver.color[1, 2, 0] = ColSolver.color[2, 0, 2];
 
-                ColSolver.color[2, 0, 0] = bb[0];
-                ColSolver.color[2, 0, 1] = bb[1];
-                ColSolver.color[2, 0, 2] = bb[2];
+                ColSolver.color[2, 0, 0] = tempColors[0];
+                ColSolver.color[2, 0, 1] = tempColors[1];
+                ColSolver.color[2, 0, 2] = tempColors[2];
 
                 ColSolver.color[4, 0, 0] = ColSolver.color[4, 2, 0];
                 ColSolver.color[4, 1, 0] = ColSolver.color[4, 2, 1];
@@ -807,8 +804,8 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[4, 2, 2] = ColSolver.color[4, 0, 2];
                 ColSolver.color[4, 1, 2] = ColSolver.color[4, 0, 1];
 
-                ColSolver.color[4, 0, 2] = bb[3];
-                ColSolver.color[4, 0, 1] = bb[4];
+                ColSolver.color[4, 0, 2] = tempColors[3];
+                ColSolver.color[4, 0, 1] = tempColors[4];
 
 
                 if (ColSolver.color[4, 1, 1] == Col.white)
@@ -822,12 +819,12 @@ public class RotateSolver : MonoBehaviour
                 break;
 
             case "U":
-                bb[0] = ColSolver.color[1, 2, 2];
-                bb[1] = ColSolver.color[1, 1, 2];
-                bb[2] = ColSolver.color[1, 0, 2];
+                tempColors[0] = ColSolver.color[1, 2, 2];
+                tempColors[1] = ColSolver.color[1, 1, 2];
+                tempColors[2] = ColSolver.color[1, 0, 2];
 
-                bb[3] = ColSolver.color[5, 2, 2];
-                bb[4] = ColSolver.color[5, 1, 2];
+                tempColors[3] = ColSolver.color[5, 2, 2];
+                tempColors[4] = ColSolver.color[5, 1, 2];
 
                 ColSolver.color[1, 2, 2] = ColSolver.color[2, 2, 2];
                 ColSolver.color[1, 1, 2] = ColSolver.color[2, 2, 1];
@@ -841,9 +838,9 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[0, 1, 2] = ColSolver.color[3, 2, 1];
                 ColSolver.color[0, 2, 2] = ColSolver.color[3, 2, 2];
 
-                ColSolver.color[3, 2, 0] = bb[0];
-                ColSolver.color[3, 2, 1] = bb[1];
-                ColSolver.color[3, 2, 2] = bb[2];
+                ColSolver.color[3, 2, 0] = tempColors[0];
+                ColSolver.color[3, 2, 1] = tempColors[1];
+                ColSolver.color[3, 2, 2] = tempColors[2];
 
                 ColSolver.color[5, 2, 2] = ColSolver.color[5, 0, 2];
                 ColSolver.color[5, 1, 2] = ColSolver.color[5, 0, 1];
@@ -853,8 +850,8 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[5, 0, 0] = ColSolver.color[5, 2, 0];
                 ColSolver.color[5, 1, 0] = ColSolver.color[5, 2, 1];
 
-                ColSolver.color[5, 2, 0] = bb[3];
-                ColSolver.color[5, 2, 1] = bb[4];
+                ColSolver.color[5, 2, 0] = tempColors[3];
+                ColSolver.color[5, 2, 1] = tempColors[4];
 
                 // U checks face 5's centre and repaints piece "121", slot 0.
                 if (ColSolver.color[5, 1, 1] == Col.white)
@@ -868,12 +865,12 @@ public class RotateSolver : MonoBehaviour
                 break;
 
             case "Ui":
-                bb[0] = ColSolver.color[1, 2, 2];
-                bb[1] = ColSolver.color[1, 1, 2];
-                bb[2] = ColSolver.color[1, 0, 2];
+                tempColors[0] = ColSolver.color[1, 2, 2];
+                tempColors[1] = ColSolver.color[1, 1, 2];
+                tempColors[2] = ColSolver.color[1, 0, 2];
 
-                bb[3] = ColSolver.color[5, 0, 2];
-                bb[4] = ColSolver.color[5, 1, 2];
+                tempColors[3] = ColSolver.color[5, 0, 2];
+                tempColors[4] = ColSolver.color[5, 1, 2];
 
                 ColSolver.color[1, 2, 2] = ColSolver.color[3, 2, 0];
                 ColSolver.color[1, 1, 2] = ColSolver.color[3, 2, 1];
@@ -887,9 +884,9 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[0, 1, 2] = ColSolver.color[2, 2, 1];
                 ColSolver.color[0, 2, 2] = ColSolver.color[2, 2, 0];
 
-                ColSolver.color[2, 2, 2] = bb[0];
-                ColSolver.color[2, 2, 1] = bb[1];
-                ColSolver.color[2, 2, 0] = bb[2];
+                ColSolver.color[2, 2, 2] = tempColors[0];
+                ColSolver.color[2, 2, 1] = tempColors[1];
+                ColSolver.color[2, 2, 0] = tempColors[2];
 
                 ColSolver.color[5, 0, 2] = ColSolver.color[5, 2, 2];
                 ColSolver.color[5, 1, 2] = ColSolver.color[5, 2, 1];
@@ -899,8 +896,8 @@ public class RotateSolver : MonoBehaviour
                 ColSolver.color[5, 2, 0] = ColSolver.color[5, 0, 0];
                 ColSolver.color[5, 1, 0] = ColSolver.color[5, 0, 1];
 
-                ColSolver.color[5, 0, 0] = bb[3];
-                ColSolver.color[5, 0, 1] = bb[4];
+                ColSolver.color[5, 0, 0] = tempColors[3];
+                ColSolver.color[5, 0, 1] = tempColors[4];
 
 
                 if (ColSolver.color[5, 1, 1] == Col.white)
@@ -924,14 +921,14 @@ public class RotateSolver : MonoBehaviour
                 {
                     // Names are the three coordinate digits, for example i 2, j 1, k 0 gives
                     // "210".
-                    GameObject va = GameObject.Find(i.ToString() + j.ToString() + k.ToString());
+                    GameObject piece = GameObject.Find(i.ToString() + j.ToString() + k.ToString());
 
-                    if (k == 0) va.renderer.materials[3].color = ColSolver.color[0, i, j];
-                    if (k == 2) va.renderer.materials[5].color = ColSolver.color[1, i, j];
-                    if (i == 0) va.renderer.materials[2].color = ColSolver.color[2, j, k];
-                    if (i == 2) va.renderer.materials[4].color = ColSolver.color[3, j, k];
-                    if (j == 0) va.renderer.materials[6].color = ColSolver.color[4, i, k];
-                    if (j == 2) va.renderer.materials[0].color = ColSolver.color[5, i, k];
+                    if (k == 0) piece.renderer.materials[3].color = ColSolver.color[0, i, j];
+                    if (k == 2) piece.renderer.materials[5].color = ColSolver.color[1, i, j];
+                    if (i == 0) piece.renderer.materials[2].color = ColSolver.color[2, j, k];
+                    if (i == 2) piece.renderer.materials[4].color = ColSolver.color[3, j, k];
+                    if (j == 0) piece.renderer.materials[6].color = ColSolver.color[4, i, k];
+                    if (j == 2) piece.renderer.materials[0].color = ColSolver.color[5, i, k];
                 }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -26,7 +25,6 @@ public class RotateSolver2 : MonoBehaviour
 	/// moves during the id 3 replay.
 	/// </summary>
 	public static string tempType;
-	private static Dictionary<string, int> ad = null;
 	
 	// Use this for initialization
 	void Start () 
@@ -61,7 +59,7 @@ public class RotateSolver2 : MonoBehaviour
 				if(SolveBtn.zmena2 == 2)
 					SolveBtn.zmena2 = 0;
 				// Builds a tween whose completion calls Reset with the same move string.
-				ChceckRotationType(tempType);
+				CheckRotationType(tempType);
 			}
 		}
 	}
@@ -70,10 +68,10 @@ public class RotateSolver2 : MonoBehaviour
 	/// Determines pozition of rotating side.
 	/// </summary>
 	/// <param name="localType">Local type.</param>
-	private void ChceckRotationType(string localType)
+	private void CheckRotationType(string localType)
 	{
 		GameObject spinPoint;
-		string easyType = "easeOutQuart";
+		string easeType = "easeOutQuart";
 		float time = 0.75f;
 		float delay = 0.15f;
 		// Reversed moves take a third of the time, for example 0.75 s becomes 0.25 s.
@@ -122,42 +120,42 @@ public class RotateSolver2 : MonoBehaviour
 			// Faces at the 0 end of an axis use -angle and faces at the 2 end use +angle. Opposite
 			// faces sit on opposite sides, so this gives each face the same clockwise sense as
 			// seen from outside.
-			iTween.RotateTo(spinPoint, iTween.Hash("z", -angle, "delay", delay, "time", time, "easetype", easyType, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
+			iTween.RotateTo(spinPoint, iTween.Hash("z", -angle, "delay", delay, "time", time, "easetype", easeType, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
 			break;
 		case 'B':
 			spinPoint = GameObject.Find("spinPointZ2");
 			for(int i = 0; i < 3; i++)
 				for(int j = 0; j < 3; j++)
 					GameObject.Find(i.ToString() + j.ToString() + "2").transform.parent = spinPoint.transform;
-			iTween.RotateTo(spinPoint, iTween.Hash("z", angle, "delay", delay, "time", time, "easetype", easyType, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));	
+			iTween.RotateTo(spinPoint, iTween.Hash("z", angle, "delay", delay, "time", time, "easetype", easeType, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));	
 			break;
 		case 'L':
 			spinPoint = GameObject.Find("spinPointX0");
 			for(int i = 0; i < 3; i++)
 				for(int j = 0; j < 3; j++)
 					GameObject.Find("0" + i.ToString() + j.ToString()).transform.parent = spinPoint.transform;
-			iTween.RotateTo(spinPoint, iTween.Hash("x", -angle, "delay", delay, "time", time, "easetype", easyType, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
+			iTween.RotateTo(spinPoint, iTween.Hash("x", -angle, "delay", delay, "time", time, "easetype", easeType, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
 			break;
 		case 'R':
 			spinPoint = GameObject.Find("spinPointX2");
 			for(int i = 0; i < 3; i++)
 				for(int j = 0; j < 3; j++)
 					GameObject.Find("2" + i.ToString() + j.ToString()).transform.parent = spinPoint.transform;
-			iTween.RotateTo(spinPoint, iTween.Hash("x", angle, "delay", delay, "time", time, "easetype", easyType, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
+			iTween.RotateTo(spinPoint, iTween.Hash("x", angle, "delay", delay, "time", time, "easetype", easeType, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
 			break;
 		case 'D':
 			spinPoint = GameObject.Find("spinPointY0");
 			for(int i = 0; i < 3; i++)
 				for(int j = 0; j < 3; j++)
 					GameObject.Find(i.ToString() + "0" + j.ToString()).transform.parent = spinPoint.transform;
-			iTween.RotateTo(spinPoint, iTween.Hash("y", -angle, "delay", delay, "time", time, "easetype", easyType, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));	
+			iTween.RotateTo(spinPoint, iTween.Hash("y", -angle, "delay", delay, "time", time, "easetype", easeType, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));	
 			break;
 		case 'U':
 			spinPoint = GameObject.Find("spinPointY2");
 			for(int i = 0; i < 3; i++)
 				for(int j = 0; j < 3; j++)
 					GameObject.Find(i.ToString() + "2" + j.ToString()).transform.parent = spinPoint.transform;
-			iTween.RotateTo(spinPoint, iTween.Hash("y", angle, "delay", delay, "time", time, "easetype", easyType, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));	
+			iTween.RotateTo(spinPoint, iTween.Hash("y", angle, "delay", delay, "time", time, "easetype", easeType, "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));	
 			break;
 		// An unknown face letter clears the queued move and starts no tween, so Reset is never
 		// called for it.
@@ -894,33 +892,33 @@ public class RotateSolver2 : MonoBehaviour
 				{
 					// Every cubie is repainted after each quarter turn, not only the turned layer.
 					// A half turn therefore repaints twice.
-					GameObject play = GameObject.Find(x.ToString() + y.ToString() + z.ToString());
+					GameObject cubie = GameObject.Find(x.ToString() + y.ToString() + z.ToString());
 					// A cubie gets one material per outer face it touches. Corner "000" sets
 					// materials 3, 2 and 6. The centre cubie "111" touches no face and is left
 					// unchanged.
 					if(z == 0)
 					{
-						play.renderer.materials[3].color = ColSolver.color[0,x,y];
+						cubie.renderer.materials[3].color = ColSolver.color[0,x,y];
 					}
 					if(z == 2)
 					{
-						play.renderer.materials[5].color = ColSolver.color[1,x,y];
+						cubie.renderer.materials[5].color = ColSolver.color[1,x,y];
 					}
 					if(x == 0)
 					{
-						play.renderer.materials[2].color = ColSolver.color[2,y,z];
+						cubie.renderer.materials[2].color = ColSolver.color[2,y,z];
 					}
 					if(x == 2)
 					{
-						play.renderer.materials[4].color = ColSolver.color[3,y,z];
+						cubie.renderer.materials[4].color = ColSolver.color[3,y,z];
 					}
 					if(y == 0)
 					{
-						play.renderer.materials[6].color = ColSolver.color[4,x,z];
+						cubie.renderer.materials[6].color = ColSolver.color[4,x,z];
 					}
 					if(y == 2)
 					{
-						play.renderer.materials[0].color = ColSolver.color[5,x,z];
+						cubie.renderer.materials[0].color = ColSolver.color[5,x,z];
 					}
 				}
 		#endregion

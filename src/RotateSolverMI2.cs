@@ -28,7 +28,7 @@ public class RotateSolverMI2 : MonoBehaviour
                 if (RotateSolver.tempType == string.Empty) RotateSolver.tempType = RotateSolver.type;
                 if (SolveBtn.zmena == 2) SolveBtn.zmena = 0;
                 if (SolveBtn.zmena2 == 2) SolveBtn.zmena2 = 0;
-                ChceckRotationType(RotateSolver.tempType);
+                CheckRotationType(RotateSolver.tempType);
             }
         }
     }
@@ -36,7 +36,7 @@ public class RotateSolverMI2 : MonoBehaviour
     /// <summary>
     /// Parents the four cubies of the face to its spin point and starts the tween; Reset follows.
     /// </summary>
-    void ChceckRotationType(string localType)
+    void CheckRotationType(string localType)
     {
         float time = .75f;
         if (RotateSolver.back) time = .25f;
@@ -55,15 +55,15 @@ public class RotateSolverMI2 : MonoBehaviour
             RotateSolver.tempType = string.Empty;
             return;
         }
-        GameObject va = SpinPoint(f);
+        GameObject spinPoint = SpinPoint(f);
         // Cubie names are the x, y, z digits; the face fixes one of them at 0 or 1
         for (int i = 0; i < 2; i++)
             for (int j = 0; j < 2; j++)
                 for (int k = 0; k < 2; k++)
                     if ((f < 2 && k == f % 2) || (f == 2 || f == 3) && i == f % 2 || (f > 3 && j == f % 2))
-                        GameObject.Find(i.ToString() + j.ToString() + k.ToString()).transform.parent = va.transform;
+                        GameObject.Find(i.ToString() + j.ToString() + k.ToString()).transform.parent = spinPoint.transform;
         // Faces at the 0 end of an axis turn by -angle, as in RotateSolver
-        iTween.RotateTo(va, iTween.Hash("xyz".Substring(f < 2 ? 2 : f < 4 ? 0 : 1, 1), f % 2 == 0 ? -angle : angle, "delay", .15f, "time", time, "easetype", "easeOutQuart", "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
+        iTween.RotateTo(spinPoint, iTween.Hash("xyz".Substring(f < 2 ? 2 : f < 4 ? 0 : 1, 1), f % 2 == 0 ? -angle : angle, "delay", .15f, "time", time, "easetype", "easeOutQuart", "oncomplete", "Reset", "oncompleteparams", localType, "oncompletetarget", gameObject));
     }
 
     static GameObject SpinPoint(int f)
@@ -73,9 +73,9 @@ public class RotateSolverMI2 : MonoBehaviour
 
     void Reset(string localType)
     {
-        GameObject va = SpinPoint("FBLRDU".IndexOf(localType[0]));
-        va.transform.eulerAngles = Vector3.zero;
-        va.transform.DetachChildren();
+        GameObject spinPoint = SpinPoint("FBLRDU".IndexOf(localType[0]));
+        spinPoint.transform.eulerAngles = Vector3.zero;
+        spinPoint.transform.DetachChildren();
         if ((localType.Length == 2 && localType[1] == '2') || localType.Length == 3)
         {
             ChangeColors(localType.Substring(0, 1));

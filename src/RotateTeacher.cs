@@ -41,7 +41,7 @@ public class RotateTeacher : MonoBehaviour {
 	/// </summary>
 	private string tempType;
 	/// <summary>
-	/// Non-empty while a whole-cube turn runs. ChceckRotationType reads it to choose the shorter
+	/// Non-empty while a whole-cube turn runs. CheckRotationType reads it to choose the shorter
 	/// tween time, and Reset clears it.
 	/// </summary>
 	private string tempRotationType;
@@ -98,7 +98,7 @@ public class RotateTeacher : MonoBehaviour {
 				// Cleared before the call, because a wrong turn in Reset writes the inverse turn
 				// back into this field for the next frame.
 				type = string.Empty;
-				ChceckRotationType(tempType);
+				CheckRotationType(tempType);
 				
 			}//------- Koniec wykonania jednego ruchu ---------	
 			else
@@ -122,7 +122,7 @@ public class RotateTeacher : MonoBehaviour {
 				
 				
 				
-				// Must be set before the three calls below, since ChceckRotationType reads it to
+				// Must be set before the three calls below, since CheckRotationType reads it to
 				// pick the 0.15 s time.
 				tempRotationType = rotationType;
 				rotationType = string.Empty;			
@@ -139,30 +139,30 @@ public class RotateTeacher : MonoBehaviour {
 					// The three tweens run in parallel. Each one calls Reset when it ends, and
 					// every one of those Reset calls runs the lesson check with its own layer
 					// name.
-					ChceckRotationType("Bi");ChceckRotationType("W");ChceckRotationType("F");
+					CheckRotationType("Bi");CheckRotationType("W");CheckRotationType("F");
 				}
 				else if(tempRotationType == "k")
 				{
-					ChceckRotationType("B");ChceckRotationType("Wi");ChceckRotationType("Fi");
+					CheckRotationType("B");CheckRotationType("Wi");CheckRotationType("Fi");
 				} 
 				else if(tempRotationType == "f")
 				{
 					// These are the X-axis layers: the left side, the middle slice V and the right
 					// side.
-					ChceckRotationType("Li");ChceckRotationType("V");ChceckRotationType("R");
+					CheckRotationType("Li");CheckRotationType("V");CheckRotationType("R");
 				}
 				else if(tempRotationType == "d")
 				{
-					ChceckRotationType("L");ChceckRotationType("Vi");ChceckRotationType("Ri");
+					CheckRotationType("L");CheckRotationType("Vi");CheckRotationType("Ri");
 				}
 				else if(tempRotationType == "h")
 				{
 					// These are the Y-axis layers: the bottom, the middle slice H and the top.
-					ChceckRotationType("D");ChceckRotationType("H");ChceckRotationType("Ui");
+					CheckRotationType("D");CheckRotationType("H");CheckRotationType("Ui");
 				} 
 				else if(tempRotationType == "g")
 				{
-					ChceckRotationType("Di");ChceckRotationType("Hi");ChceckRotationType("U");
+					CheckRotationType("Di");CheckRotationType("Hi");CheckRotationType("U");
 				} 
 			}
 			else
@@ -179,7 +179,7 @@ public class RotateTeacher : MonoBehaviour {
 
 	#region Logika algorytmu wykonania ruchu o 90 stopni w standardzie - tworzenie 3 rodzicow i przeparentowanie do odpowiendniego
 	//Logika algorytmu wykonania ruchu o 90 stopni 
-	private void ChceckRotationType(string localType)
+	private void CheckRotationType(string localType)
 	{
 			
 		// The cubies are named by three digits "xyz", each from 0 to 2. Every case loops over the
@@ -324,32 +324,32 @@ public class RotateTeacher : MonoBehaviour {
 	//odczepianie dzieci i kontrola poprawnego ruchu + odtworzenie kolorów	
 	private void Reset(string localType)
 	{
-		GameObject obj;
+		GameObject spinPoint;
 		
-		// The mapping from letter to pivot must match ChceckRotationType exactly, or the cubies
+		// The mapping from letter to pivot must match CheckRotationType exactly, or the cubies
 		// would stay parented to a pivot that is never cleared.
 		switch(localType[0])
 			{
-			case 'F': obj = GameObject.Find("spinPointZ0");break;
-			case 'B': obj = GameObject.Find("spinPointZ2");break;
-			case 'L': obj = GameObject.Find("spinPointX0");break;
-			case 'R': obj = GameObject.Find("spinPointX2");break;
-			case 'D': obj = GameObject.Find("spinPointY0");break;
-			case 'U': obj = GameObject.Find("spinPointY2");break;
+			case 'F': spinPoint = GameObject.Find("spinPointZ0");break;
+			case 'B': spinPoint = GameObject.Find("spinPointZ2");break;
+			case 'L': spinPoint = GameObject.Find("spinPointX0");break;
+			case 'R': spinPoint = GameObject.Find("spinPointX2");break;
+			case 'D': spinPoint = GameObject.Find("spinPointY0");break;
+			case 'U': spinPoint = GameObject.Find("spinPointY2");break;
 			case 'H': 
 			case 'V': 
-			case 'W': obj = GameObject.Find("spinPointVWH");break;
-			default:	obj = new GameObject();break;
+			case 'W': spinPoint = GameObject.Find("spinPointVWH");break;
+			default:	spinPoint = new GameObject();break;
 			}
 		
 		// The pivot is zeroed while the cubies are still its children, so they snap back to where
 		// they started. The turn is then shown only by repainting the stickers in ChangeColors.
 		// Detaching first would leave the cubies turned and would break the coordinates in their
 		// names.
-		obj.transform.eulerAngles = Vector3.zero;
+		spinPoint.transform.eulerAngles = Vector3.zero;
 		// After detaching, the cubies are free to be grouped under another pivot for the next
 		// turn.
-		obj.transform.DetachChildren();
+		spinPoint.transform.DetachChildren();
 
 		// Runs before the lesson check, so both the undo and the next step see the table with this
 		// turn applied.
@@ -388,13 +388,13 @@ public class RotateTeacher : MonoBehaviour {
     	     // Only this first step restarts the timer.
     	     Teacher.timer = 0f;   	
       	     Teacher.move = Teacher.Tah("Ri");
-			 GameObject.Find("ob2").guiTexture.texture = (Texture)(Resources.Load("Teacher/Interactive/Ri") as Texture2D);
+			 GameObject.Find("ob2").guiTexture.texture = Resources.Load("Teacher/Interactive/Ri") as Texture2D;
 		    	sound.Play(sound.Ri);
 		    }
       		else if(Teacher.move == "Fi")
 		    {
     	    Teacher.move = Teacher.Tah("L");
-       		GameObject.Find("ob2").guiTexture.texture= (Texture)(Resources.Load("Teacher/Interactive/L") as Texture2D);
+       		GameObject.Find("ob2").guiTexture.texture= Resources.Load("Teacher/Interactive/L") as Texture2D;
 		    	sound.Play(sound.L);
 		    	// The table is reloaded and then a set of stickers is painted gray before
 		    	// SetColor. The same pattern appears after Bi, Ri, Di and Li.
@@ -411,13 +411,13 @@ public class RotateTeacher : MonoBehaviour {
       		else if(Teacher.move == "B")
 		    {  
     	    Teacher.move = Teacher.Tah("Li"); 
-    		GameObject.Find("ob2").guiTexture.texture = (Texture)(Resources.Load("Teacher/Interactive/Li") as Texture2D);
+    		GameObject.Find("ob2").guiTexture.texture = Resources.Load("Teacher/Interactive/Li") as Texture2D;
 		    	sound.Play(sound.Li);		    	
 		    }
       		else if(Teacher.move == "Bi")
 		    {
     	     Teacher.move = Teacher.Tah("B");
-			GameObject.Find("ob2").guiTexture.texture = (Texture)(Resources.Load("Teacher/Interactive/B") as Texture2D);
+			GameObject.Find("ob2").guiTexture.texture = Resources.Load("Teacher/Interactive/B") as Texture2D;
 		    	sound.Play(sound.B);
 		    	ColTeacher.loadColors();
 		    	ColTeacher.color[3,0,0] = ColTeacher.color[3,0,1] = ColTeacher.color[3,0,2] =
@@ -432,13 +432,13 @@ public class RotateTeacher : MonoBehaviour {
       		else if(Teacher.move == "R")
 		    {    	
       		 Teacher.move = Teacher.Tah("Bi");
-			 GameObject.Find("ob2").guiTexture.texture = (Texture)(Resources.Load("Teacher/Interactive/Bi") as Texture2D);
+			 GameObject.Find("ob2").guiTexture.texture = Resources.Load("Teacher/Interactive/Bi") as Texture2D;
 		    	sound.Play(sound.Bi);
 		    }
       		else if(Teacher.move == "Ri")
 		    {    	
       		 Teacher.move = Teacher.Tah("D");
-			 GameObject.Find("ob2").guiTexture.texture = (Texture)(Resources.Load("Teacher/Interactive/D") as Texture2D);
+			 GameObject.Find("ob2").guiTexture.texture = Resources.Load("Teacher/Interactive/D") as Texture2D;
 		    	sound.Play(sound.D);
 		    	ColTeacher.loadColors();
 		    	ColTeacher.color[4,0,0] = ColTeacher.color[4,0,1] = ColTeacher.color[4,0,2] =
@@ -453,13 +453,13 @@ public class RotateTeacher : MonoBehaviour {
       		else if(Teacher.move == "D")
 		    {
     	     Teacher.move = Teacher.Tah("Di");
-			 GameObject.Find("ob2").guiTexture.texture = (Texture)(Resources.Load("Teacher/Interactive/Di") as Texture2D);
+			 GameObject.Find("ob2").guiTexture.texture = Resources.Load("Teacher/Interactive/Di") as Texture2D;
 		    	sound.Play(sound.Di);
 		    }
       		else if(Teacher.move == "Di")
 		    {
     	     Teacher.move = Teacher.Tah("F");
-			 GameObject.Find("ob2").guiTexture.texture = (Texture)(Resources.Load("Teacher/Interactive/F") as Texture2D);
+			 GameObject.Find("ob2").guiTexture.texture = Resources.Load("Teacher/Interactive/F") as Texture2D;
 		    	sound.Play(sound.F);
 		    	ColTeacher.loadColors();
 		    	ColTeacher.color[2,0,0] = ColTeacher.color[2,0,1] = ColTeacher.color[2,0,2] =
@@ -474,13 +474,13 @@ public class RotateTeacher : MonoBehaviour {
       		else if(Teacher.move == "L")
 		    {    
       		 Teacher.move = Teacher.Tah("Fi");
-			 GameObject.Find("ob2").guiTexture.texture = (Texture)(Resources.Load("Teacher/Interactive/Fi") as Texture2D);
+			 GameObject.Find("ob2").guiTexture.texture = Resources.Load("Teacher/Interactive/Fi") as Texture2D;
 		    	sound.Play(sound.Fi);
 		    }
       		else if(Teacher.move == "Li")
 		    {
     	     Teacher.move = Teacher.Tah("U");
-			 GameObject.Find("ob2").guiTexture.texture = (Texture)(Resources.Load("Teacher/Interactive/U") as Texture2D);
+			 GameObject.Find("ob2").guiTexture.texture = Resources.Load("Teacher/Interactive/U") as Texture2D;
 		    	sound.Play(sound.U);
 		    	ColTeacher.loadColors();
 		    	ColTeacher.color[5,0,0] = ColTeacher.color[5,0,1] = ColTeacher.color[5,0,2] =
@@ -495,7 +495,7 @@ public class RotateTeacher : MonoBehaviour {
       		else if(Teacher.move == "U")
 		    {    	
       		 Teacher.move = Teacher.Tah("Ui");
-			 GameObject.Find("ob2").guiTexture.texture = (Texture)(Resources.Load("Teacher/Interactive/Ui") as Texture2D);
+			 GameObject.Find("ob2").guiTexture.texture = Resources.Load("Teacher/Interactive/Ui") as Texture2D;
 		    	sound.Play(sound.Ui);
 		    }
       		else if(Teacher.move == "Ui")
@@ -1194,7 +1194,7 @@ public class RotateTeacher : MonoBehaviour {
 		// the prime case 0 - 1 gives 3.
 		if (ColTeacher.color[0,1,1] == ColTeacher.white) {
 		ColTeacher.angle++;if (ColTeacher.angle == 4) { ColTeacher.angle = 0; }
-  GameObject.Find("110").renderer.materials[3].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
+  GameObject.Find("110").renderer.materials[3].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
 		
 		case "Fi":  temp[0] = ColTeacher.color[5,0,0];temp[1] = ColTeacher.color[5,1,0];
 		temp[2] = ColTeacher.color[5,2,0];temp[3] = ColTeacher.color[0,0,2];
@@ -1211,7 +1211,7 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[0,0,0] = temp[3];ColTeacher.color[0,0,1] = temp[4];
 		if (ColTeacher.color[0,1,1] == ColTeacher.white) {
 		ColTeacher.angle--;if (ColTeacher.angle == -1) { ColTeacher.angle = 3; }
-  GameObject.Find("110").renderer.materials[3].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
+  GameObject.Find("110").renderer.materials[3].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
 			
 		case "B":  temp[0] = ColTeacher.color[5,2,2];temp[1] = ColTeacher.color[5,1,2];
 		temp[2] = ColTeacher.color[5,0,2];temp[3] = ColTeacher.color[1,1,2];
@@ -1228,7 +1228,7 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[1,0,0] = temp[4];ColTeacher.color[1,0,1] = temp[3];
 		if (ColTeacher.color[1,1,1] == ColTeacher.white) {
 		ColTeacher.angle++;if (ColTeacher.angle == 4){ ColTeacher.angle = 0; }
-	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
+	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
 	
 		case "Bi": temp[0] = ColTeacher.color[5,2,2];temp[1] = ColTeacher.color[5,1,2];
 		temp[2] = ColTeacher.color[5,0,2];temp[3] = ColTeacher.color[1,1,2];
@@ -1245,7 +1245,7 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[1,2,0] = temp[4];ColTeacher.color[1,2,1] = temp[3];
 		if (ColTeacher.color[1,1,1] == ColTeacher.white) {
 		ColTeacher.angle--;if (ColTeacher.angle == -1){ ColTeacher.angle = 3; }
- 	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
+ 	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
 		
 		case "L":  temp[0] = ColTeacher.color[5,0,2];temp[1] = ColTeacher.color[5,0,1];
 		temp[2] = ColTeacher.color[5,0,0]; temp[3] = ColTeacher.color[2,2,0];
@@ -1262,7 +1262,7 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[2,0,0] = temp[3];ColTeacher.color[2,1,0] = temp[4];
 		if (ColTeacher.color[2,1,1] == ColTeacher.white) {
 		ColTeacher.angle++;if (ColTeacher.angle == 4){ ColTeacher.angle = 0; }
-	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
+	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
 		
 		case "Li":  temp[0] = ColTeacher.color[5,0,2];temp[1] = ColTeacher.color[5,0,1];
 		temp[2] = ColTeacher.color[5,0,0];temp[3] = ColTeacher.color[2,2,2];
@@ -1279,7 +1279,7 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[2,0,2] = temp[3];ColTeacher.color[2,1,2] = temp[4];
 		if (ColTeacher.color[2,1,1] == ColTeacher.white) {
 		ColTeacher.angle--;if (ColTeacher.angle == -1){ ColTeacher.angle = 3; }
-	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
+	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
 		
 		case "R":  temp[0] = ColTeacher.color[5,2,2];temp[1] = ColTeacher.color[5,2,1];
 		temp[2] = ColTeacher.color[5,2,0];temp[3] = ColTeacher.color[3,2,2];
@@ -1296,7 +1296,7 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[3,0,2] = temp[3];ColTeacher.color[3,1,2] = temp[4];
 		if (ColTeacher.color[3,1,1] == ColTeacher.white) {
 		ColTeacher.angle++;if (ColTeacher.angle == 4){ ColTeacher.angle = 0; }
-	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
+	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
 		
 		case "Ri": temp[0] = ColTeacher.color[5,2,2];temp[1] = ColTeacher.color[5,2,1];
 		temp[2] = ColTeacher.color[5,2,0];temp[3] = ColTeacher.color[3,2,0];
@@ -1313,7 +1313,7 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[3,0,0] = temp[3];ColTeacher.color[3,1,0] = temp[4];
 		if (ColTeacher.color[3,1,1] == ColTeacher.white) {
 		ColTeacher.angle--;if (ColTeacher.angle == -1){ ColTeacher.angle = 3; }
-	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
+	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
 			
 		case "D":  temp[0] = ColTeacher.color[0,2,0];temp[1] = ColTeacher.color[0,1,0];
 		temp[2] = ColTeacher.color[0,0,0]; temp[3] = ColTeacher.color[4,2,0];
@@ -1330,7 +1330,7 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[4,2,2] = temp[3];ColTeacher.color[4,2,1] = temp[4];
 		if (ColTeacher.color[4,1,1] == ColTeacher.white) {
 		ColTeacher.angle++;if (ColTeacher.angle == 4){ ColTeacher.angle = 0; }
-	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
+	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
 
 		case "Di": temp[0] = ColTeacher.color[0,2,0];temp[1] = ColTeacher.color[0,1,0];
 		temp[2] = ColTeacher.color[0,0,0]; temp[3] = ColTeacher.color[4,0,0];
@@ -1347,7 +1347,7 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[4,0,2] = temp[3];ColTeacher.color[4,0,1] = temp[4];
 		if (ColTeacher.color[4,1,1] == ColTeacher.white) {
 		ColTeacher.angle--;if (ColTeacher.angle == -1){ ColTeacher.angle = 3; }
-	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
+	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
 		
 		case "U":  temp[0] = ColTeacher.color[1,2,2];temp[1] = ColTeacher.color[1,1,2];
 		temp[2] = ColTeacher.color[1,0,2]; temp[3] = ColTeacher.color[5,2,2];
@@ -1364,7 +1364,7 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[5,2,0] = temp[3];ColTeacher.color[5,2,1] = temp[4];
 		if (ColTeacher.color[5,1,1] == ColTeacher.white) {
 		ColTeacher.angle++;if (ColTeacher.angle == 4){ ColTeacher.angle = 0; }
-	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
+	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
 	
 		case "Ui": temp[0] = ColTeacher.color[1,2,2];temp[1] = ColTeacher.color[1,1,2];
 		temp[2] = ColTeacher.color[1,0,2];temp[3] = ColTeacher.color[5,0,2];
@@ -1381,7 +1381,7 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[5,0,0] = temp[3];ColTeacher.color[5,0,1] = temp[4];
 		if (ColTeacher.color[5,1,1] == ColTeacher.white) {
 		ColTeacher.angle--;if (ColTeacher.angle == -1){ ColTeacher.angle = 3; }
-	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
+	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle); }break;
 		
 		// Middle slices carry the centres to other faces. Whichever face now has the white centre
 		// gets the logo, and the face it came from goes back to the plain texture.
@@ -1395,22 +1395,22 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[1,1,1] = temp[1];ColTeacher.color[1,1,2] = temp[2];
 		if (ColTeacher.color[5,1,1] == ColTeacher.white) {
 		ColTeacher.angle++;if (ColTeacher.angle == 4){ ColTeacher.angle = 0; }
-	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[0,1,1] == ColTeacher.white) {
 	// Moving to the opposite face turns the logo by half a turn. For example, 3 + 2 = 5 wraps to
 	// 1, and 2 + 2 = 4 wraps to 0.
 	ColTeacher.angle = ColTeacher.angle + 2;if (ColTeacher.angle == 4){ ColTeacher.angle = 0; }
 	else if (ColTeacher.angle == 5){ ColTeacher.angle = 1; }
-	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[4,1,1] == ColTeacher.white) {
-	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[1,1,1] == ColTeacher.white) {
 		ColTeacher.angle++;if (ColTeacher.angle == 4){ ColTeacher.angle = 0; }
-	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }break;
+	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture2D)Resources.Load("Game/texture"); }break;
 			
 		case "Vi": temp[0] = ColTeacher.color[5,1,2];temp[1] = ColTeacher.color[5,1,1];
 		temp[2] = ColTeacher.color[5,1,0];ColTeacher.color[5,1,2] = ColTeacher.color[1,1,0];;
@@ -1422,22 +1422,22 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[0,1,1] = temp[1];ColTeacher.color[0,1,0] = temp[2];
 		if (ColTeacher.color[5,1,1] == ColTeacher.white) {
 		ColTeacher.angle--;if (ColTeacher.angle == -1){ ColTeacher.angle = 3; }
-	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[1,1,1] == ColTeacher.white) {
-	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[4,1,1] == ColTeacher.white) {
 	// This is the half-turn step in reverse. For example, 1 - 2 = -1 wraps to 3, and 0 - 2 = -2
 	// wraps to 2.
 	ColTeacher.angle = ColTeacher.angle - 2;if (ColTeacher.angle == -1){ ColTeacher.angle = 3; }
 	else if (ColTeacher.angle == -2){ ColTeacher.angle = 2; }
-	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[0,1,1] == ColTeacher.white) {
 		ColTeacher.angle--;if (ColTeacher.angle == -1){ ColTeacher.angle = 3; }
-	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }break;
+	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture2D)Resources.Load("Game/texture"); }break;
 		
 		case "W": temp[0] = ColTeacher.color[5,2,1];temp[1] = ColTeacher.color[5,1,1];
 		temp[2] = ColTeacher.color[5,0,1];ColTeacher.color[5,2,1] = ColTeacher.color[2,2,1];;
@@ -1450,19 +1450,19 @@ public class RotateTeacher : MonoBehaviour {
 		if (ColTeacher.color[5,1,1] == ColTeacher.white) {
 		ColTeacher.angle = ColTeacher.angle - 2;if (ColTeacher.angle == -1){ ColTeacher.angle = 3; }
 	else if (ColTeacher.angle == -2){ ColTeacher.angle = 2; }
-	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[2,1,1] == ColTeacher.white) {
 		ColTeacher.angle--;if (ColTeacher.angle == -1){ ColTeacher.angle = 3; }
-	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[4,1,1] == ColTeacher.white) {
 		ColTeacher.angle--;if (ColTeacher.angle == -1){ ColTeacher.angle = 3; }
-	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[3,1,1] == ColTeacher.white) {
-		GameObject.Find("211").renderer.materials[4].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+		GameObject.Find("211").renderer.materials[4].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 				break;
 		
 		case "Wi": temp[0] = ColTeacher.color[5,2,1];temp[1] = ColTeacher.color[5,1,1];
@@ -1476,21 +1476,21 @@ public class RotateTeacher : MonoBehaviour {
 		if (ColTeacher.color[5,1,1] == ColTeacher.white) {
 	// In some moves of the centre, the angle is left as it is. Only the face that shows the logo
 	// changes.
-	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[3,1,1] == ColTeacher.white) {
 		ColTeacher.angle++;if (ColTeacher.angle == 4){ ColTeacher.angle = 0; }
-	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[4,1,1] == ColTeacher.white) {
 		ColTeacher.angle++;if (ColTeacher.angle == 4){ ColTeacher.angle = 0; }
-	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("101").renderer.materials[6].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[2,1,1] == ColTeacher.white) {
 	ColTeacher.angle = ColTeacher.angle + 2;if (ColTeacher.angle == 4){ ColTeacher.angle = 0; }
 	else if (ColTeacher.angle == 5){ ColTeacher.angle = 1; }
-	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("121").renderer.materials[0].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 				break;
 		
 		case "H": temp[0] = ColTeacher.color[0,2,1];temp[1] = ColTeacher.color[0,1,1];
@@ -1502,17 +1502,17 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[3,1,2] = temp[0];
 		ColTeacher.color[3,1,1] = temp[1];ColTeacher.color[3,1,0] = temp[2];
 		if (ColTeacher.color[0,1,1] == ColTeacher.white) {
-	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[2,1,1] == ColTeacher.white) {
-	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[1,1,1] == ColTeacher.white) {
-	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[3,1,1] == ColTeacher.white) {
-		GameObject.Find("211").renderer.materials[4].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+		GameObject.Find("211").renderer.materials[4].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 				break;
 		
 		case "Hi": temp[0] = ColTeacher.color[0,2,1];temp[1] = ColTeacher.color[0,1,1];
@@ -1524,17 +1524,17 @@ public class RotateTeacher : MonoBehaviour {
 		ColTeacher.color[2,1,0] = temp[0];
 		ColTeacher.color[2,1,1] = temp[1];ColTeacher.color[2,1,2] = temp[2];
 		if (ColTeacher.color[0,1,1] == ColTeacher.white) {
-	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("211").renderer.materials[4].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[3,1,1] == ColTeacher.white) {
-		GameObject.Find("211").renderer.materials[4].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+		GameObject.Find("211").renderer.materials[4].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("112").renderer.materials[5].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[1,1,1] == ColTeacher.white) {
-		GameObject.Find("112").renderer.materials[5].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+		GameObject.Find("112").renderer.materials[5].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("011").renderer.materials[2].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 	else if (ColTeacher.color[2,1,1] == ColTeacher.white) {
-		GameObject.Find("011").renderer.materials[2].mainTexture = (Texture)(Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
-	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture)(Texture2D)Resources.Load("Game/texture"); }
+		GameObject.Find("011").renderer.materials[2].mainTexture = (Texture2D)Resources.Load("Game/logo" + ColTeacher.angle);
+	GameObject.Find("110").renderer.materials[3].mainTexture = (Texture2D)Resources.Load("Game/texture"); }
 				break;
 	}
 			// Repaints all 27 cubies from the table. A cubie "ijk" on an outer layer takes the
