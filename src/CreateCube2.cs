@@ -33,80 +33,80 @@ public class CreateCube2 : MonoBehaviour
 		for	(int	x=0; x<2;	x++)	{				
 			for	(int	y=0; y<2;	y++)	{			
 				for	(int	z=0; z<2;	z++)	{		
-					GameObject go = (GameObject)Instantiate(cube);
+					GameObject newCube = (GameObject)Instantiate(cube);
 					// With d = 3.9, each coordinate is -1.95 or 1.95, so the cubes are centred on
 					// the origin.
-					go.transform.position = new Vector3(-d/2+(d*x), -d/2+(d*y),-d/2+(d*z));
-					go.transform.eulerAngles = new Vector3(270, 180, 0);
+					newCube.transform.position = new Vector3(-d/2+(d*x), -d/2+(d*y),-d/2+(d*z));
+					newCube.transform.eulerAngles = new Vector3(270, 180, 0);
 					// The "xyz" name, for example "101", gives the cube's starting grid cell.
-					go.transform.name = x.ToString () + y.ToString () + z.ToString ();//defineer de identiteit van het blokje
+					newCube.transform.name = x.ToString () + y.ToString () + z.ToString ();//defineer de identiteit van het blokje
 					// Only z==0, x==0 and both y faces get touch colliders, named with the suffix
 					// F, L, D or U after the "xyz" name.
 					if (z == 0) {
-						go.renderer.materials[3].color = Col2.color[0,x,y];
+						newCube.renderer.materials[3].color = Col2.color[0,x,y];
 						// Only the single face matching posa, posb and posc gets the logo texture.
 						if (Col2.posa == 0 && Col2.posb == x && Col2.posc == y) {
-							go.renderer.materials[3].mainTexture = ((Texture2D)Resources.Load ("Game/logo" + Col2.angle));
+							newCube.renderer.materials[3].mainTexture = ((Texture2D)Resources.Load ("Game/logo" + Col2.angle));
 						}
 						// The collider offsets are in the cube's local axes, which are turned by
 						// (270,180,0). That is why this world z-face uses local -y, the x-face
 						// uses local +x and the y-faces use local z.
-						GameObject zleft = new GameObject (go.transform.name + "F", typeof(BoxCollider));//maak voor ieder blok een collider
+						GameObject zfront = new GameObject (newCube.transform.name + "F", typeof(BoxCollider));//maak voor ieder blok een collider
 						// The centre sits at d/2+dc1 = 2.0, just beyond the cube face at ±1.95. It
 						// is a thin slab, 3.95 × 0.05 × 3.95.
-						zleft.GetComponent<BoxCollider> ().center = new Vector3 (0, -(d / 2 + dc1), 0);
-						zleft.GetComponent<BoxCollider> ().size = new Vector3 (dc0, dc1, dc0);
-						zleft.transform.position = go.transform.position;				
-						zleft.transform.eulerAngles = go.transform.eulerAngles;
-						zleft.transform.parent = go.transform;
+						zfront.GetComponent<BoxCollider> ().center = new Vector3 (0, -(d / 2 + dc1), 0);
+						zfront.GetComponent<BoxCollider> ().size = new Vector3 (dc0, dc1, dc0);
+						zfront.transform.position = newCube.transform.position;				
+						zfront.transform.eulerAngles = newCube.transform.eulerAngles;
+						zfront.transform.parent = newCube.transform;
 					}
 					if (z == 1) {
-						go.renderer.materials[5].color = Col2.color[1,x,y];
+						newCube.renderer.materials[5].color = Col2.color[1,x,y];
 						if (Col2.posa == 1 && Col2.posb == x && Col2.posc == y) {
-							go.renderer.materials[5].mainTexture = ((Texture2D)Resources.Load ("Game/logo" + Col2.angle));
+							newCube.renderer.materials[5].mainTexture = ((Texture2D)Resources.Load ("Game/logo" + Col2.angle));
 						}
 					}
 					if (x == 0) {
-						go.renderer.materials[2].color = Col2.color[2,y,z];
+						newCube.renderer.materials[2].color = Col2.color[2,y,z];
 						if (Col2.posa == 2 && Col2.posb == y && Col2.posc == z) {
-							go.renderer.materials[2].mainTexture = ((Texture2D)Resources.Load ("Game/logo" + Col2.angle));
+							newCube.renderer.materials[2].mainTexture = ((Texture2D)Resources.Load ("Game/logo" + Col2.angle));
 						}
-						GameObject xtop = new GameObject (go.transform.name + "L", typeof(BoxCollider));//maak voor ieder blok een collider
-						xtop.GetComponent<BoxCollider> ().center = new Vector3 (d / 2 + dc1, 0, 0);
-						xtop.GetComponent<BoxCollider> ().size = new Vector3 (dc1, dc0, dc0);
-						xtop.transform.position = go.transform.position;				
-						xtop.transform.eulerAngles = go.transform.eulerAngles;
-						xtop.transform.parent = go.transform;
+						GameObject xleft = new GameObject (newCube.transform.name + "L", typeof(BoxCollider));//maak voor ieder blok een collider
+						xleft.GetComponent<BoxCollider> ().center = new Vector3 (d / 2 + dc1, 0, 0);
+						xleft.GetComponent<BoxCollider> ().size = new Vector3 (dc1, dc0, dc0);
+						xleft.transform.position = newCube.transform.position;				
+						xleft.transform.eulerAngles = newCube.transform.eulerAngles;
+						xleft.transform.parent = newCube.transform;
 					}
 					if (x == 1) {
-						go.renderer.materials[4].color = Col2.color[3,y,z];
+						newCube.renderer.materials[4].color = Col2.color[3,y,z];
 						if (Col2.posa == 3 && Col2.posb == y && Col2.posc == z) {
-							go.renderer.materials[4].mainTexture = ((Texture2D)Resources.Load ("Game/logo" + Col2.angle));
+							newCube.renderer.materials[4].mainTexture = ((Texture2D)Resources.Load ("Game/logo" + Col2.angle));
 						}
 					}
 					if (y == 0) {
-						go.renderer.materials[6].color = Col2.color[4,x,z];
+						newCube.renderer.materials[6].color = Col2.color[4,x,z];
 						if (Col2.posa == 4 && Col2.posb == x && Col2.posc == z) {
-							go.renderer.materials[6].mainTexture = ((Texture2D)Resources.Load ("Game/logo" + Col2.angle));
+							newCube.renderer.materials[6].mainTexture = ((Texture2D)Resources.Load ("Game/logo" + Col2.angle));
 						}
-						GameObject ybottom = new GameObject (go.transform.name + "D", typeof(BoxCollider));//maak voor ieder blok een collider
+						GameObject ybottom = new GameObject (newCube.transform.name + "D", typeof(BoxCollider));//maak voor ieder blok een collider
 						ybottom.GetComponent<BoxCollider> ().center = new Vector3 (0, 0, -(d / 2 + dc1));
 						ybottom.GetComponent<BoxCollider> ().size = new Vector3 (dc0, dc0, dc1);
-						ybottom.transform.position = go.transform.position;				
-						ybottom.transform.eulerAngles = go.transform.eulerAngles;
-						ybottom.transform.parent = go.transform;
+						ybottom.transform.position = newCube.transform.position;				
+						ybottom.transform.eulerAngles = newCube.transform.eulerAngles;
+						ybottom.transform.parent = newCube.transform;
 					}
 					if (y == 1) {
-						go.renderer.materials[0].color = Col2.color[5,x,z];
+						newCube.renderer.materials[0].color = Col2.color[5,x,z];
 						if (Col2.posa == 5 && Col2.posb == x && Col2.posc == z) {
-							go.renderer.materials[0].mainTexture = ((Texture2D)Resources.Load ("Game/logo" + Col2.angle));
+							newCube.renderer.materials[0].mainTexture = ((Texture2D)Resources.Load ("Game/logo" + Col2.angle));
 						}
-						GameObject ytop = new GameObject (go.transform.name + "U", typeof(BoxCollider));//maak voor ieder blok een collider
+						GameObject ytop = new GameObject (newCube.transform.name + "U", typeof(BoxCollider));//maak voor ieder blok een collider
 						ytop.GetComponent<BoxCollider> ().center = new Vector3 (0, 0, d / 2 + dc1);
 						ytop.GetComponent<BoxCollider> ().size = new Vector3 (dc0, dc0, dc1);
-						ytop.transform.position = go.transform.position;				
-						ytop.transform.eulerAngles = go.transform.eulerAngles;
-						ytop.transform.parent = go.transform;
+						ytop.transform.position = newCube.transform.position;				
+						ytop.transform.eulerAngles = newCube.transform.eulerAngles;
+						ytop.transform.parent = newCube.transform;
 					}
 				}
 			}

@@ -79,84 +79,84 @@ public class CreateCubeSolverMI : MonoBehaviour {
     for (int i=0; i<3; i++) {
         for (int j=0; j<3 ; j++) {
             for (int k=0; k<3; k++) {
-                GameObject s = (GameObject)Instantiate(cube);
-                    s.transform.position = new Vector3(-d + d*i, -d +d*j, -d + d*k);
+                GameObject newCube = (GameObject)Instantiate(cube);
+                    newCube.transform.position = new Vector3(-d + d*i, -d +d*j, -d + d*k);
                     // Every cubie shares this rotation, so the material slots and collider offsets
                     // below are in this rotated local frame.
-                    s.transform.eulerAngles = new Vector3(270, 180, 0);
-                    s.transform.name = i.ToString() + j.ToString() + k.ToString();
+                    newCube.transform.eulerAngles = new Vector3(270, 180, 0);
+                    newCube.transform.name = i.ToString() + j.ToString() + k.ToString();
                 //S0
 
                     if (k == 0)
                     {
                         // Face 0 is the k == 0 layer; its stickers are indexed by (i, j) and the
                         // collider is named "C0" plus those two digits.
-                        s.renderer.materials[3].color = ColSolver.color[0, i, j];
+                        newCube.renderer.materials[3].color = ColSolver.color[0, i, j];
                         GameObject c = new GameObject("C0" + i.ToString() + j.ToString(), new System.Type[] { typeof(BoxCollider) });
                         c.GetComponent<BoxCollider>().center = new Vector3(0, -(d / 2 + dc1), 0);
                         c.GetComponent<BoxCollider>().size = new Vector3(dc0, dc1, dc0);
-                        c.transform.position = s.transform.position;
-                        c.transform.eulerAngles = s.transform.eulerAngles;
-                        c.transform.parent = s.transform;
+                        c.transform.position = newCube.transform.position;
+                        c.transform.eulerAngles = newCube.transform.eulerAngles;
+                        c.transform.parent = newCube.transform;
                     }
                 //S1
                 if (k == 2)
                 {
                     // Face 1 is the opposite k == 2 layer, using material slot 5 and the mirrored
                     // collider offset.
-                    s.renderer.materials[5].color = ColSolver.color[1, i, j];
+                    newCube.renderer.materials[5].color = ColSolver.color[1, i, j];
                         GameObject c = new GameObject("C1" + i.ToString() + j.ToString(), new System.Type[] { typeof(BoxCollider) });
                         c.GetComponent<BoxCollider>().center = new Vector3(0, d / 2 + dc1, 0);
                         c.GetComponent<BoxCollider>().size = new Vector3(dc0, dc1, dc0);
-                        c.transform.position = s.transform.position;
-                        c.transform.eulerAngles = s.transform.eulerAngles;
-                        c.transform.parent = s.transform;
+                        c.transform.position = newCube.transform.position;
+                        c.transform.eulerAngles = newCube.transform.eulerAngles;
+                        c.transform.parent = newCube.transform;
                 }
                 //S2
                     if (i == 0)
                     {
                         // Faces 2 and 3 are the i == 0 and i == 2 layers, indexed by (j, k).
-                        s.renderer.materials[2].color = ColSolver.color[2,j,k];
+                        newCube.renderer.materials[2].color = ColSolver.color[2,j,k];
                         GameObject c = new GameObject("C2" + j.ToString() + k.ToString(), new System.Type[] { typeof(BoxCollider) });
                         c.GetComponent<BoxCollider>().center = new Vector3(d / 2 + dc1,0 , 0);
                         c.GetComponent<BoxCollider>().size = new Vector3(dc1, dc0, dc0);
-                        c.transform.position = s.transform.position;
-                        c.transform.eulerAngles = s.transform.eulerAngles;
-                        c.transform.parent = s.transform;
+                        c.transform.position = newCube.transform.position;
+                        c.transform.eulerAngles = newCube.transform.eulerAngles;
+                        c.transform.parent = newCube.transform;
                     }
 
                     if (i == 2)
                     {
-                        s.renderer.materials[4].color = ColSolver.color[3, j, k];
+                        newCube.renderer.materials[4].color = ColSolver.color[3, j, k];
                     GameObject c = new GameObject("C3" + j.ToString() + k.ToString(), new System.Type[] { typeof(BoxCollider) });
                     c.GetComponent<BoxCollider>().center = new Vector3(-(d / 2 + dc1), 0 , 0);
                     c.GetComponent<BoxCollider>().size = new Vector3(dc1, dc0, dc0);
-                    c.transform.position = s.transform.position;
-                    c.transform.eulerAngles = s.transform.eulerAngles;
-                    c.transform.parent = s.transform;
+                    c.transform.position = newCube.transform.position;
+                    c.transform.eulerAngles = newCube.transform.eulerAngles;
+                    c.transform.parent = newCube.transform;
                     }
 
                     if (j == 0)
                     {
                         // Faces 4 and 5 are the j == 0 and j == 2 layers, indexed by (i, k).
-                        s.renderer.materials[6].color = ColSolver.color[4, i, k];
+                        newCube.renderer.materials[6].color = ColSolver.color[4, i, k];
                         GameObject c = new GameObject("C4" + i.ToString() + k.ToString(), new System.Type[] { typeof(BoxCollider) });
                         c.GetComponent<BoxCollider>().center = new Vector3(0, 0, -(d / 2 + dc1));
                         c.GetComponent<BoxCollider>().size = new Vector3(dc0, dc0, dc1);
-                        c.transform.position = s.transform.position;
-                        c.transform.eulerAngles = s.transform.eulerAngles;
-                        c.transform.parent = s.transform;
+                        c.transform.position = newCube.transform.position;
+                        c.transform.eulerAngles = newCube.transform.eulerAngles;
+                        c.transform.parent = newCube.transform;
                     }
 
                     if (j == 2)
                     {
-                        s.renderer.materials[0].color = ColSolver.color[5, i, k];
+                        newCube.renderer.materials[0].color = ColSolver.color[5, i, k];
                         GameObject c = new GameObject("C5" + i.ToString() + k.ToString(), new System.Type[] { typeof(BoxCollider) });
                         c.GetComponent<BoxCollider>().center = new Vector3(0, 0, d / 2 + dc1);
                         c.GetComponent<BoxCollider>().size = new Vector3(dc0, dc0, dc1);
-                        c.transform.position = s.transform.position;
-                        c.transform.eulerAngles = s.transform.eulerAngles;
-                        c.transform.parent = s.transform;
+                        c.transform.position = newCube.transform.position;
+                        c.transform.eulerAngles = newCube.transform.eulerAngles;
+                        c.transform.parent = newCube.transform;
                     }
 
 

@@ -205,11 +205,11 @@ public class CreateCubeSolverMI2 : MonoBehaviour
     /// </summary>
     void AddSpinPoints()
     {
-        GameObject creSpinPoint1 = new GameObject("spinPointZ0");
-        creSpinPoint1.transform.position = new Vector3(0, 0, -d / 2);
+        GameObject creSpinPointZ0 = new GameObject("spinPointZ0");
+        creSpinPointZ0.transform.position = new Vector3(0, 0, -d / 2);
 
-        GameObject creSpinPoint2 = new GameObject("spinPointZ1");
-        creSpinPoint2.transform.position = new Vector3(0, 0, d / 2);
+        GameObject creSpinPointZ1 = new GameObject("spinPointZ1");
+        creSpinPointZ1.transform.position = new Vector3(0, 0, d / 2);
 
         GameObject creSpinPointX0 = new GameObject("spinPointX0");
         creSpinPointX0.transform.position = new Vector3(-d / 2, 0, 0);

@@ -35,57 +35,57 @@ public class CreateCubeTeacher : MonoBehaviour {
 		for (int i=0; i<3; i++) {
 			for(int j=0; j<3; j++) {
 				for(int k=0; k<3; k++) {
-					GameObject obj = (GameObject)Instantiate(cube);
-					obj.transform.position = new Vector3(-d+d*i , -d+d*j, -d+d*k); 
-					obj.transform.eulerAngles = new Vector3(270f, 180f, 0);
-					obj.transform.name = i.ToString()+j.ToString()+k.ToString();
+					GameObject cubie = (GameObject)Instantiate(cube);
+					cubie.transform.position = new Vector3(-d+d*i , -d+d*j, -d+d*k); 
+					cubie.transform.eulerAngles = new Vector3(270f, 180f, 0);
+					cubie.transform.name = i.ToString()+j.ToString()+k.ToString();
 					// Face index 0 is read as [i,j]; L/R use [j,k] and D/U use [i,k], matching the
 					// two axes that vary across that face.
 					if (k == 0){ //F
-							obj.renderer.materials[3].color = ColTeacher.color[0,i,j];
+							cubie.renderer.materials[3].color = ColTeacher.color[0,i,j];
 						// Only F, L, D and U get touch colliders; B and R are coloured but not
 						// touchable.
-						GameObject collider = new GameObject(obj.transform.name + "F", typeof(BoxCollider));
+						GameObject collider = new GameObject(cubie.transform.name + "F", typeof(BoxCollider));
 						collider.GetComponent<BoxCollider> ().center = new Vector3 (0, -(d/2 + dc1), 0);
 						collider.GetComponent<BoxCollider> ().size = new Vector3 (dc0, dc1, dc0);
-						collider.transform.position = obj.transform.position;
-						collider.transform.eulerAngles = obj.transform.eulerAngles;
+						collider.transform.position = cubie.transform.position;
+						collider.transform.eulerAngles = cubie.transform.eulerAngles;
 						// Parented after positioning so the collider keeps its world placement and
 						// turns with the cubie.
-						collider.transform.parent = obj.transform;
+						collider.transform.parent = cubie.transform;
 					}
 					if (k == 2){ //B
-							obj.renderer.materials[5].color = ColTeacher.color[1,i,j];
+							cubie.renderer.materials[5].color = ColTeacher.color[1,i,j];
 					}
 					if (i == 0){ //L
-							obj.renderer.materials[2].color = ColTeacher.color[2,j,k];
-						GameObject collider = new GameObject(obj.transform.name + "L", typeof(BoxCollider));
+							cubie.renderer.materials[2].color = ColTeacher.color[2,j,k];
+						GameObject collider = new GameObject(cubie.transform.name + "L", typeof(BoxCollider));
 						collider.GetComponent<BoxCollider> ().center = new Vector3 ((d/2 + dc1), 0, 0);
 						collider.GetComponent<BoxCollider> ().size = new Vector3 (dc1, dc0, dc0);
-						collider.transform.position = obj.transform.position;
-						collider.transform.eulerAngles = obj.transform.eulerAngles;
-						collider.transform.parent = obj.transform;
+						collider.transform.position = cubie.transform.position;
+						collider.transform.eulerAngles = cubie.transform.eulerAngles;
+						collider.transform.parent = cubie.transform;
 					}
 					if (i == 2){ //R
-							obj.renderer.materials[4].color = ColTeacher.color[3,j,k];
+							cubie.renderer.materials[4].color = ColTeacher.color[3,j,k];
 					}
 					if (j == 0){ //D
-							obj.renderer.materials[6].color = ColTeacher.color[4,i,k];
-						GameObject collider = new GameObject(obj.transform.name + "D", typeof(BoxCollider));
+							cubie.renderer.materials[6].color = ColTeacher.color[4,i,k];
+						GameObject collider = new GameObject(cubie.transform.name + "D", typeof(BoxCollider));
 						collider.GetComponent<BoxCollider> ().center = new Vector3 (0, 0, -(d/2 + dc1));
 						collider.GetComponent<BoxCollider> ().size = new Vector3 (dc0, dc0, dc1);
-						collider.transform.position = obj.transform.position;
-						collider.transform.eulerAngles = obj.transform.eulerAngles;
-						collider.transform.parent = obj.transform;
+						collider.transform.position = cubie.transform.position;
+						collider.transform.eulerAngles = cubie.transform.eulerAngles;
+						collider.transform.parent = cubie.transform;
 					}
 					if (j == 2){ //U
-							obj.renderer.materials[0].color = ColTeacher.color[5,i,k];
-						GameObject collider = new GameObject(obj.transform.name + "U", typeof(BoxCollider));
+							cubie.renderer.materials[0].color = ColTeacher.color[5,i,k];
+						GameObject collider = new GameObject(cubie.transform.name + "U", typeof(BoxCollider));
 						collider.GetComponent<BoxCollider> ().center = new Vector3 (0, 0, d/2 + dc1);
 						collider.GetComponent<BoxCollider> ().size = new Vector3 (dc0, dc0, dc1);
-						collider.transform.position = obj.transform.position;
-						collider.transform.eulerAngles = obj.transform.eulerAngles;
-						collider.transform.parent = obj.transform;
+						collider.transform.position = cubie.transform.position;
+						collider.transform.eulerAngles = cubie.transform.eulerAngles;
+						collider.transform.parent = cubie.transform;
 					}
 				}
 			}
