@@ -16,25 +16,25 @@ public class Col
 	
 	public static void saveColors()
 	{
-		for(int step = 0; step < 6; step++)
+		for(int face = 0; face < 6; face++)
 		{
-			string v = string.Empty;
+			string colors = string.Empty;
 			for(int i = 0; i < 3; i++)
 			{
 				for(int j = 0; j < 3; j++)
 				{
 					// A sticker matching none of the six colours adds no letter, which leaves the
 					// string shorter than nine.
-					if(color[step,i,j] == blue) v += "b";
-					else if(color[step,i,j] == green) v += "g";
-					else if(color[step,i,j] == red) v += "r";
-					else if(color[step,i,j] == orange) v += "o";
-					else if(color[step,i,j] == yellow) v += "y";
-					else if(color[step,i,j] == white) v += "w";
+					if(color[face,i,j] == blue) colors += "b";
+					else if(color[face,i,j] == green) colors += "g";
+					else if(color[face,i,j] == red) colors += "r";
+					else if(color[face,i,j] == orange) colors += "o";
+					else if(color[face,i,j] == yellow) colors += "y";
+					else if(color[face,i,j] == white) colors += "w";
 				}
 			}
 			// Training mode never writes to PlayerPrefs, so a saved game is left untouched.
-			if(!Init.training) PlayerPrefs.SetString(step + "R3", v);
+			if(!Init.training) PlayerPrefs.SetString(face + "R3", colors);
 		}
 		if(!Init.training) PlayerPrefs.SetInt("angle", angle);
 	}
@@ -51,16 +51,16 @@ public class Col
 
 	public static void loadColors()
 	{
-		for(int step = 0; step < 6; step++)
+		for(int face = 0; face < 6; face++)
 		{
-			string Z;
+			string solid;
 
-			if(step == 0) Z = "bbbbbbbbb";
-			else if(step == 1) Z = "ggggggggg";
-			else if(step == 2) Z = "rrrrrrrrr";
-			else if(step == 3) Z = "ooooooooo";
-			else if(step == 4) Z = "yyyyyyyyy";
-			else Z = "wwwwwwwww";
+			if(face == 0) solid = "bbbbbbbbb";
+			else if(face == 1) solid = "ggggggggg";
+			else if(face == 2) solid = "rrrrrrrrr";
+			else if(face == 3) solid = "ooooooooo";
+			else if(face == 4) solid = "yyyyyyyyy";
+			else solid = "wwwwwwwww";
 
 			for(int i = 0; i < 3; i++)
 			{
@@ -68,14 +68,14 @@ public class Col
 				{
 					// A missing key falls back to a solid face, so the first load gives a solved
 					// cube.
-					switch(Init.training ? Z.Substring(3*i+j,1) : PlayerPrefs.GetString(step + "R3", Z).Substring(3*i+j,1))
+					switch(Init.training ? solid.Substring(3*i+j,1) : PlayerPrefs.GetString(face + "R3", solid).Substring(3*i+j,1))
 					{
-						case "b": color[step,i,j] = blue; break;
-						case "g": color[step,i,j] = green; break;
-						case "r": color[step,i,j] = red; break;
-						case "o": color[step,i,j] = orange; break;
-						case "y": color[step,i,j] = yellow; break;
-						case "w": color[step,i,j] = white; break;
+						case "b": color[face,i,j] = blue; break;
+						case "g": color[face,i,j] = green; break;
+						case "r": color[face,i,j] = red; break;
+						case "o": color[face,i,j] = orange; break;
+						case "y": color[face,i,j] = yellow; break;
+						case "w": color[face,i,j] = white; break;
 					}
 				}
 			}
@@ -99,18 +99,18 @@ public class Col
 		if(!Init.training) PlayerPrefs.SetString("time3", Time3.time);
 		GameObject.Find("time").guiText.text = "000.00:00:00.0";
 
-		for(int step = 0; step < 6; step++)
+		for(int face = 0; face < 6; face++)
 		{
 			for(int i = 0; i < 3; i++)
 			{
 				for(int j = 0; j < 3; j++)
 				{
-					if(step == 0) color[step,i,j] = blue;
-					else if(step == 1) color[step,i,j] = green;
-					else if(step == 2) color[step,i,j] = red;
-					else if(step == 3) color[step,i,j] = orange;
-					else if(step == 4) color[step,i,j] = yellow;
-					else color[step,i,j] = white;
+					if(face == 0) color[face,i,j] = blue;
+					else if(face == 1) color[face,i,j] = green;
+					else if(face == 2) color[face,i,j] = red;
+					else if(face == 3) color[face,i,j] = orange;
+					else if(face == 4) color[face,i,j] = yellow;
+					else color[face,i,j] = white;
 				}
 			}
 		}
@@ -154,7 +154,7 @@ public class Col
 		else GameObject.Find("121").renderer.materials[0].mainTexture = (Texture2D)Resources.Load("Game/texture");
 
 		// A fresh cube counts as unscrambled, so the clock stops and a solved check returns false.
-		if(!Init.training) PlayerPrefs.SetInt("zamiesane", (int)0);
+		if(!Init.training) PlayerPrefs.SetInt("zamiesane", 0);
 		Control.zamiesane = false;
 		// Undo is saved before colours, and both are skipped in training.
 		Col.saveUndo();
@@ -219,7 +219,7 @@ public class Col
 		{
 			// Clears the scrambled flag so the win is reported once and the clock stops.
 			Control.zamiesane = false;
-			if(!Init.training) PlayerPrefs.SetInt("zamiesane", (int)0);
+			if(!Init.training) PlayerPrefs.SetInt("zamiesane", 0);
 			return true;
 		}
 		

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Static store for the two-by-two cube's sticker colours, indexed [face, row, column] with six
@@ -11,7 +10,6 @@ public class Col2 {
 	/// assume this order.
 	/// </summary>
 	public static Color[, ,] color = new Color[6, 2, 2];
-	private static Dictionary<string, int> s;
 	
 	//Farby
 	public static Color red = new Color (0.76862746f, 0.11764706f, 0.22745098f, 1);

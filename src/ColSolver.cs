@@ -25,19 +25,19 @@ public class ColSolver
 	/// </summary>
 	public static void loadNewColors()
 	{
-		for(int step = 0; step < 6; step++)
+		for(int face = 0; face < 6; face++)
 		{
 			for(int i = 0; i < 3; i++)
 			{
 				for(int j = 0; j < 3; j++)
 				{
-					if(i != 1 || j != 1) color[step,i,j] = blank;
-					else if(step == 0) color[step,i,j] = blue;
-					else if(step == 1) color[step,i,j] = green;
-					else if(step == 2) color[step,i,j] = red;
-					else if(step == 3) color[step,i,j] = orange;
-					else if(step == 4) color[step,i,j] = yellow;
-					else color[step,i,j] = white;
+					if(i != 1 || j != 1) color[face,i,j] = blank;
+					else if(face == 0) color[face,i,j] = blue;
+					else if(face == 1) color[face,i,j] = green;
+					else if(face == 2) color[face,i,j] = red;
+					else if(face == 3) color[face,i,j] = orange;
+					else if(face == 4) color[face,i,j] = yellow;
+					else color[face,i,j] = white;
 				}
 			}
 		}
@@ -72,22 +72,22 @@ public class ColSolver
 	/// </summary>
 	public static void loadCube3Colors()
 	{
-		for(int step = 0; step < 6; step++)
+		for(int face = 0; face < 6; face++)
 		{
 			// A missing key falls back to a solid face, as Col.loadColors does.
-			string Z = PlayerPrefs.GetString(step + "R3", new string("bgroyw"[step], 9));
+			string colors = PlayerPrefs.GetString(face + "R3", new string("bgroyw"[face], 9));
 			for(int i = 0; i < 3; i++)
 			{
 				for(int j = 0; j < 3; j++)
 				{
-					switch(Z.Substring(3*i+j,1))
+					switch(colors.Substring(3*i+j,1))
 					{
-						case "b": color[step,i,j] = blue; break;
-						case "g": color[step,i,j] = green; break;
-						case "r": color[step,i,j] = red; break;
-						case "o": color[step,i,j] = orange; break;
-						case "y": color[step,i,j] = yellow; break;
-						case "w": color[step,i,j] = white; break;
+						case "b": color[face,i,j] = blue; break;
+						case "g": color[face,i,j] = green; break;
+						case "r": color[face,i,j] = red; break;
+						case "o": color[face,i,j] = orange; break;
+						case "y": color[face,i,j] = yellow; break;
+						case "w": color[face,i,j] = white; break;
 					}
 				}
 			}
