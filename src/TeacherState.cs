@@ -36,8 +36,8 @@ public partial class Teacher : MonoBehaviour {
 		if(stage>0&&!Menu.on){	lll.SetActive(true);rrr.SetActive(true);	}
 		if(stage==0){
 			for(int i=0;i<chosestage.transform.childCount;i++){
-				GameObject s=chosestage.transform.GetChild(i).gameObject;
-				if(TouchWiiU.UpAsButton(s.GetInstanceID())){	stage=int.Parse(s.name.Substring(5,1));frame=0;SetFrame(true);	}
+				GameObject button=chosestage.transform.GetChild(i).gameObject;
+				if(TouchWiiU.UpAsButton(button.GetInstanceID())){	stage=int.Parse(button.name.Substring(5,1));frame=0;SetFrame(true);	}
 			}
 		}else if(arrows&&lllActive&&TouchWiiU.UpAsButton(lll.GetInstanceID())){
 			frame--;SetFrame(false);
@@ -54,30 +54,30 @@ public partial class Teacher : MonoBehaviour {
 		timer=0;
 		// The timed steps by tframe, moves as the picture names them: "." starts a sequence on
 		// its starting-position page, ">" goes on to the next stage. Stage 1 only speaks.
-		string[] t=new string[]{"", "- - - >", ". F F . R Ui B U >", ". Ri Di R D . Ri Di R D >",
+		string[] steps=new string[]{"", "- - - >", ". F F . R Ui B U >", ". Ri Di R D . Ri Di R D >",
 			". U R Ui Ri Ui Fi U F . Ui Li U L U F Ui Fi >",
 			". F R U Ri Ui Fi . F U R Ui Ri Fi . F R U Ri Ui Fi . R U Ri U R U U Ri >",
 			". Ri F Ri B B R Fi Ri B B R R Ui . F F Ui L Ri F F Li R Ui F F . F F U L Ri F F Li R U F F"}[stage].Split(' ');
 		if(stage==1&&tframe<3){
 			sound.Play(tframe==0?sound.stage01_b:tframe==1?sound.stage01_right:sound.R);
-		}else if(t[tframe]==">"){
+		}else if(steps[tframe]==">"){
 			stage++;frame=0;SetFrame(true);
 		}else{
 			// A sequence's moves show one by one in the stage's row of pictures.
 			GameObject[] row=stage<4?new GameObject[]{ob0,ob1,ob3,ob4}:stage<6?new GameObject[]{obm0,obm1,obm2,obm3,obm4,obm5,obm6,obm7}:
 				new GameObject[]{obmp0,obmp1,obmp2,obmp3,obmp4,obmp5,obmp6,obms0,obms1,obms2,obms3,obms4,obms5};
 			// Once a sequence starts, the arrows work again; rrr only where a later page follows.
-			if(t[tframe]=="."){
+			if(steps[tframe]=="."){
 				tframe++;
 				touchOn=lllActive=true;
-				rrrActive=System.Array.IndexOf(t,".",tframe)>0;
+				rrrActive=System.Array.IndexOf(steps,".",tframe)>0;
 				lll.guiTexture.color=new Color(0.5f,0.5f,0.5f);
 				rrr.guiTexture.color=rrrActive?new Color(0.5f,0.5f,0.5f):new Color(0.25f,0.25f,0.25f);
 			}
-			GameObject o=row[tframe-System.Array.LastIndexOf(t,".",tframe)-1];
-			o.SetActive(true);o.guiTexture.texture=Resources.Load("Teacher/Interactive/"+t[tframe])as Texture2D;
-			move=Tah(t[tframe]);
-			sound.Play((AudioClip)typeof(sound).GetField(t[tframe]).GetValue(null));
+			GameObject picture=row[tframe-System.Array.LastIndexOf(steps,".",tframe)-1];
+			picture.SetActive(true);picture.guiTexture.texture=Resources.Load("Teacher/Interactive/"+steps[tframe])as Texture2D;
+			move=Tah(steps[tframe]);
+			sound.Play((AudioClip)typeof(sound).GetField(steps[tframe]).GetValue(null));
 		}
 	}
 
@@ -110,10 +110,10 @@ public partial class Teacher : MonoBehaviour {
 	/// texture.
 	/// </summary>
 	void Nalepka(){
-		string[] c={"110","112","011","211","101","121"};
-		int[] m={3,5,2,4,6,0};
+		string[] centre={"110","112","011","211","101","121"};
+		int[] material={3,5,2,4,6,0};
 		for(int i=0;i<6;i++)
-			GameObject.Find(c[i]).renderer.materials[m[i]].mainTexture=(Texture2D)Resources.Load(ColTeacher.color[i,1,1]==ColTeacher.white?"Game/logo"+ColTeacher.angle:"Game/texture");
+			GameObject.Find(centre[i]).renderer.materials[material[i]].mainTexture=(Texture2D)Resources.Load(ColTeacher.color[i,1,1]==ColTeacher.white?"Game/logo"+ColTeacher.angle:"Game/texture");
 	}
 
 	/// <summary>
