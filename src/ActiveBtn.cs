@@ -29,13 +29,13 @@ public class ActiveBtn : MonoBehaviour
 	/// <summary>
 	/// Overload for callers that already hold the GUITexture; a destroyed or null one is ignored.
 	/// </summary>
-	public static void Set(GUITexture go, bool on)
+	public static void Set(GUITexture texture, bool on)
 	{
-		if(go){
+		if(texture){
 			if(on){
-				go.color = new Color(0.5f,0.5f,0.5f,0.5f);
+				texture.color = new Color(0.5f,0.5f,0.5f,0.5f);
 			}else{
-				go.color = new Color(0.25f,0.25f,0.25f,0.5f);
+				texture.color = new Color(0.25f,0.25f,0.25f,0.5f);
 			}
 		}
 	}

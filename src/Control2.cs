@@ -402,10 +402,10 @@ public class Control2 : MonoBehaviour
 			float a = Vector3.Angle (new Vector3 (0, 1, 0), Input.mousePosition - fpos);
 			float b = Vector3.Angle (new Vector3 (1, 0.7f, 0), Input.mousePosition - fpos);
 			float c = Vector3.Angle (new Vector3 (1, -0.7f, 0), Input.mousePosition - fpos);
-			float x1 = 30;
-			float x2 = 150;
+			float sklon = 30;
+			float sklon2 = 150;
 			
-			if (b < x1 && (type == "" || type == "hv")) {
+			if (b < sklon && (type == "" || type == "hv")) {
 				print (b);
 				type = "hv";
 				
@@ -438,7 +438,7 @@ public class Control2 : MonoBehaviour
 						Rotate2.type = "R";
 					}
 				}
-			} else if (b > x2 && (type == "" || type == "hv")) {
+			} else if (b > sklon2 && (type == "" || type == "hv")) {
 				print (180 - b);
 				type = "hv";
 				
@@ -469,7 +469,7 @@ public class Control2 : MonoBehaviour
 						Rotate2.type = "Ri";
 					}
 				}
-			} else if (c < x1 && (type == "" || type == "vh")) {
+			} else if (c < sklon && (type == "" || type == "vh")) {
 				print (c);
 				type = "vh";
 				
@@ -500,7 +500,7 @@ public class Control2 : MonoBehaviour
 						Rotate2.type = "B";
 					}
 				}
-			} else if (c > x2 && (type == "" || type == "vh")) {
+			} else if (c > sklon2 && (type == "" || type == "vh")) {
 				print (180 - c);
 				type = "vh";
 				
@@ -531,7 +531,7 @@ public class Control2 : MonoBehaviour
 						Rotate2.type = "Bi";
 					}
 				}
-			} else if (a < x1 && (type == "" || type == "v")) {
+			} else if (a < sklon && (type == "" || type == "v")) {
 				print (a);
 				type = "v";
 				
@@ -547,7 +547,7 @@ public class Control2 : MonoBehaviour
 				if (clickedName [3] == 'L' && clickedName [0] == '0' && clickedName [2] == '1') {
 					Rotate2.type = "Bi";
 				}
-			} else if (a > x2 && (type == "" || type == "v")) {
+			} else if (a > sklon2 && (type == "" || type == "v")) {
 				print (180 - a);
 				type = "v";
 				

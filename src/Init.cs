@@ -23,9 +23,9 @@ public class Init : MonoBehaviour{
 
         // Options are stored as integers, where 0 means off. Axis inversion is off by default and
         // music is on.
-        Options.invx = PlayerPrefs.GetInt("invx", 0) == 0 ? false : true;
-        Options.invy = PlayerPrefs.GetInt("invy", 0) == 0 ? false : true;
-        Options.music = PlayerPrefs.GetInt("music", 1) == 0 ? false : true;
+        Options.invx = PlayerPrefs.GetInt("invx", 0) != 0;
+        Options.invy = PlayerPrefs.GetInt("invy", 0) != 0;
+        Options.music = PlayerPrefs.GetInt("music", 1) != 0;
         Options.bg = PlayerPrefs.GetInt("background", 0); // 0 - default background
     }
 }

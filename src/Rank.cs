@@ -102,7 +102,6 @@ public class Rank : MonoBehaviour
 			tParam[i].transform.position = new Vector3(0.82f,0.812f-0.0338f*i,1);
 		}
 		
-		WiiUNexPlugin.WUNP_RANKINGRESULT _r = new WiiUNexPlugin.WUNP_RANKINGRESULT();
         m_AsyncMode = ASYNC.SYNC;//（今回は決め打ちでシンクリナス）
 		
 		// The initial updateTime of -waitTime makes the cooldown already elapsed, so the first
@@ -346,7 +345,7 @@ public class Rank : MonoBehaviour
         {
 			// Four fetches fill the four table slots; _tScope and cat2 tell the callback which
 			// slot is being filled.
-			for(int tScope=1;tScope<=2;tScope++){
+			for(int scope=1;scope<=2;scope++){
 				for(int category = 2; category<=3; category++){
 					if(error==-1){
 						Console.WriteLine("---- Get Ranking "+category+" ----");
@@ -354,12 +353,12 @@ public class Rank : MonoBehaviour
 						arg_rnk.param = new WiiUNexPlugin.WUNP_RANKINGORDER();
 						
 						objRanking.m_GetCategory = category.ToString();
-						arg_rnk.param.timeScope = (byte)tScope;
+						arg_rnk.param.timeScope = (byte)scope;
 						// Scope 1 is requested as TIME_DAILY but shown as MONTHLY; the server's
 						// period setting is not shown here.
-						objRanking.m_GetTimescope = (tScope==1)?WUNA_Ranking.TIME_SCOPE.TIME_DAILY : WUNA_Ranking.TIME_SCOPE.TIME_ALLTIME;
+						objRanking.m_GetTimescope = (scope==1)?WUNA_Ranking.TIME_SCOPE.TIME_DAILY : WUNA_Ranking.TIME_SCOPE.TIME_ALLTIME;
 						objRanking.GetOrderParam(ref arg_rnk.param);				//Inspectorの設定を構造体に格納
-						_tScope = tScope;
+						_tScope = scope;
 						
 						if(category == 2){
 							cat2 = true;
@@ -440,7 +439,7 @@ public class Rank : MonoBehaviour
 		string h = ts.Hours.ToString();
 		string m = ts.Minutes.ToString();
 		string s = ts.Seconds.ToString();
-		string ms = ((int)ts.Milliseconds/100)+"";
+		string ms = (ts.Milliseconds/100)+"";
 		
 		// Pads days to three digits: 5 becomes "005".
 		if(d.Length < 2){
@@ -511,7 +510,7 @@ public class Rank : MonoBehaviour
 					cnt++;
 			}
 			if(cnt>=blok){
-				return (float)wt;
+				return wt;
 			}
 		}
 		return 300;

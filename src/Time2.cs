@@ -29,7 +29,7 @@ public class Time2 : MonoBehaviour
 		string m = ts.Minutes.ToString();
 		string s = ts.Seconds.ToString();
 		// Keeps tenths only: 870 ms shows as "8".
-		string ms = ((int)ts.Milliseconds / 100).ToString();
+		string ms = (ts.Milliseconds / 100).ToString();
 
 		// Days pad to three digits: 5 becomes "005", 42 becomes "042".
 		if(d.Length < 2) d = "00" + d; else if(d.Length < 3) d = "0" + d;

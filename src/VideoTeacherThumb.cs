@@ -6,7 +6,7 @@ public class VideoTeacherThumb : MonoBehaviour
     public GUISkin skin;
 
     private Rect rect;
-    private float p;
+    private float percentage;
 
     void Start()
     {
@@ -39,7 +39,7 @@ public class VideoTeacherThumb : MonoBehaviour
             }
             else if ((Event.current.type == EventType.MouseUp) && (click))
             {
-                VideoTeacher.percentageOut = VideoTeacher.percentageIn = p;
+                VideoTeacher.percentageOut = VideoTeacher.percentageIn = percentage;
                 VideoTeacher.startPlaying = true;
                 click = false;
                 // Setting the buttons' lockout after a seek keeps the same release from also
@@ -49,16 +49,16 @@ public class VideoTeacherThumb : MonoBehaviour
 
             if (click)
             {
-                VideoTeacher.percentageIn = p;
+                VideoTeacher.percentageIn = percentage;
             }
             else
             {
                 // Outside a drag the thumb follows playback; during a drag percentageIn follows
                 // the thumb instead.
-                p = VideoTeacher.percentageOut;
+                percentage = VideoTeacher.percentageOut;
             }
 
-            p = GUI.HorizontalSlider(rect, p, 0f, 1f);
+            percentage = GUI.HorizontalSlider(rect, percentage, 0f, 1f);
         }
     }
 }

@@ -4,15 +4,15 @@ public class WrongWell : MonoBehaviour {
 	void Start() {
 		// Only the "wrongmove" instance gets the shorter 1.1 second pop; any other name, such as
 		// "welldone(Clone)", takes 1.5 seconds.
-		if (this.gameObject.transform.name == ("" + "wrongmove(Clone)")) {
-			iTween.ScaleTo(base.gameObject, iTween.Hash(new object[] {
+		if (this.gameObject.transform.name == "wrongmove(Clone)") {
+			iTween.ScaleTo(gameObject, iTween.Hash(new object[] {
 				"scale", new Vector3(0.8f, 0.25f, 1.0f),
 				"time", 1.1f,
 				"easetype", "easeOutBack",
 				"oncomplete", "WrongWellEnd"
 			}));
 		} else {
-			iTween.ScaleTo(base.gameObject, iTween.Hash(new object[] {
+			iTween.ScaleTo(gameObject, iTween.Hash(new object[] {
 				"scale", new Vector3(0.8f, 0.25f, 1.0f),
 				"time", 1.5f,
 				"easetype", "easeOutBack",
